@@ -1,0 +1,19 @@
+using QFramework;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+public class ClySequence : QMonoSingleton<ClySequence>
+{
+    /// <summary>
+    /// Chains are started from the shared singleton, not from the caller.
+    /// </summary>
+    public static IActionChain OverallSequence()
+    {
+        return Instance.Sequence();
+    }
+    public static IActionChain OverallRepeat()
+    {
+        return Instance.Repeat();
+    }
+}

@@ -1,0 +1,18 @@
+using BestHTTP;
+using UnityEngine;
+
+namespace EvteRio {
+    public class BaseResponse {
+        public int httpCode;
+
+        public BaseResponse(HTTPResponse httpResponse) {
+            httpCode = httpResponse.StatusCode;
+        }
+
+        public bool isSuccess {
+            get {
+                return httpCode == 200;
+            }
+        }
+    }
+}

@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+
+namespace EvteRio {
+    /// <summary>
+    /// USS-only error explanations used by the login chain; codes and texts mirror the USS part of
+    /// ErrorCode.
+    /// </summary>
+    public class EvritraErrorCode {
+        //USS 错误码
+        public static readonly string USER_NAME_ERROR = "USS-0100"; //非手机/邮箱
+        public static readonly string PASSWORD_ERROR = "USS-0101"; //密码不正确
+        public static readonly string USER_NAME_NOT_EXIST = "USS-0103"; //用户不存在
+        public static readonly string USER_NAME_EXIST = "USS-0104"; //用户名已存在
+        public static readonly string ACCOUNT_NOT_ACTIVE = "USS-0105"; //帐号没有被激活
+        public static readonly string ACCOUNT_DISABLE = "USS-0111"; //帐号被禁用
+        public static readonly string USS_0112 = "USS-0112"; //设备注册在SDI系统中校验不合法
+        public static readonly string PASSWORD_TYPE_ERROR = "USS-0113"; //修改密码：密码类型错误
+
+        public static readonly string REALM_ERROR = "USS-0121"; //无效的Realm
+        public static readonly string REALM_NOT_SUPPERT = "USS-0122"; //此服务不支持该Realm
+        public static readonly string SERVICE_REFUSE = "USS-0123"; //该服务无权访问
+        public static readonly string INVALID_TGT = "USS-0120"; //TGT失效，检查TGT是否被注销或失效
+        public static readonly string INVALID_REQUESTED_DATA = "USS-0135"; //无效的请求参数
+
+        public static readonly string VERIFY_CODE_ERROR = "USS-0140"; //校验码错误
+        public static readonly string LINK_OUT_DATA = "USS-0141"; //链接已过期
+        public static readonly string LOCK_BY_FREQUENT_REQUEST = "USS-0151"; //锁定，请求次数过于频繁
+        public static readonly string USS_0160 = "USS-0160"; //验证码为空
+        public static readonly string PID_PASSWORD_ERROR = "USS-0161"; //用户名或密码错误
+        public static readonly string BIND_PID_ERROR = "USS-0162"; //bindpid 无效
+        public static readonly string BIND_PID_DISABLE = "USS-0163"; //bindpid 被禁用
+        public static readonly string PASSWORD_FORMAT_ERROR = "USS-0170"; //密码格式错误
+        public static readonly string ALREADY_VERIFY = "USS-0180"; //已经校验
+        public static readonly string VERIFY_CODE_ERROR2 = "USS-0181"; //校验码错误或失效
+        public static readonly string USS_0540 = "USS-0540"; //无效的lpsust
+        public static readonly string USS_0542 = "USS-0542"; //未提供lpsust信息
+        public static readonly string USS_0606 = "USS-0606"; //非法callback
+        public static readonly string USS_0607 = "USS-0607"; //非法验证串-signature无效
+        public static readonly string USS_0608 = "USS-0608"; //非法验证串-nonce无效
+        public static readonly string USS_0700 = "USS-0700"; //服务暂不可用，请尝试
+
+        /// <summary>
+        /// Built lazily on first use without locking; Dictionary.Add throws if two codes here are
+        /// made equal.
+        /// </summary>
+        public static Dictionary<string,string> mErrorExplain;
+
+        public static string ExplainCode(string code) {
+
+            if (mErrorExplain == null) {
+                mErrorExplain = new Dictionary<string, string>();
+                mErrorExplain.Add(USER_NAME_ERROR,"无效的用户名，请需要检查用户名格式是否正确。");
+                mErrorExplain.Add(PASSWORD_ERROR,"密码错误。");
+                mErrorExplain.Add(USER_NAME_NOT_EXIST,"无此用户。");
+                mErrorExplain.Add(USER_NAME_EXIST,"用户名已存在，不允许重复注册。");
+                mErrorExplain.Add(ACCOUNT_NOT_ACTIVE,"帐号必须激活后才能登录。");
+                mErrorExplain.Add(ACCOUNT_DISABLE,"帐号已被关闭");
+                mErrorExplain.Add(USS_0112,"设备注册在SDI系统中校验不合法。");
+                mErrorExplain.Add(PASSWORD_TYPE_ERROR,"密码类型错误");
+                mErrorExplain.Add(REALM_ERROR,"无效的realm。");
+                mErrorExplain.Add(REALM_NOT_SUPPERT,"此服务不支持该realm。");
+                mErrorExplain.Add(SERVICE_REFUSE,"该服务无权访问。");
+                mErrorExplain.Add(INVALID_TGT,"无效的Ticket。");
+                mErrorExplain.Add(INVALID_REQUESTED_DATA,"无效的请求参数。");
+                mErrorExplain.Add(VERIFY_CODE_ERROR,"校验码错误。");
+                mErrorExplain.Add(LINK_OUT_DATA,"链接已过期。");
+                mErrorExplain.Add(USS_0160,"验证码为空。");
+                mErrorExplain.Add(PID_PASSWORD_ERROR,"请求太频繁，请稍后重试。");
+                mErrorExplain.Add(BIND_PID_ERROR,"bindpid无效。");
+                mErrorExplain.Add(BIND_PID_DISABLE,"bindpid已被disable。");
+                mErrorExplain.Add(PASSWORD_FORMAT_ERROR,"密码格式错误。");
+                mErrorExplain.Add(ALREADY_VERIFY,"已经校验。");
+                mErrorExplain.Add(VERIFY_CODE_ERROR2,"校验码错误或失效。");
+                mErrorExplain.Add(USS_0540,"无效的lpsust。");
+                mErrorExplain.Add(USS_0542,"未提供lpsust信息。");
+                mErrorExplain.Add(USS_0606,"无效的回调地址。");
+                mErrorExplain.Add(USS_0607,"无效的签名。");
+                mErrorExplain.Add(USS_0608,"无效的验证随机数。");
+                mErrorExplain.Add(USS_0700,"请求地址无效。");
+            }
+            // Null, empty or unknown codes, including local and Mirage codes not in this table,
+            // yield an empty string.
+            if (code == null || code.Equals(string.Empty) || !mErrorExplain.ContainsKey(code)) {
+                return string.Empty;
+            }
+            var codeExplain = mErrorExplain[code];
+            return codeExplain ?? string.Empty;
+        }
+    }
+}

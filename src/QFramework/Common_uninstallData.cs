@@ -1,0 +1,11 @@
+using QFramework;
+
+namespace QFramework
+{
+	/// <summary>
+	/// Empty IUIData type; holds no data to pass.
+	/// </summary>
+	public class Common_uninstallData : IUIData
+	{
+	}
+}

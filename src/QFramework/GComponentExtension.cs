@@ -1,0 +1,61 @@
+using FairyGUI;
+using UniRx;
+using UnityEngine;
+
+namespace QFramework
+{
+    public static class GComponentExtension
+    {
+        public static void AddChild<T>(this GComponent self, T thisBehaviour, string FullName = "") where T : FGUIBehaviour
+        {
+            // A behaviour without a component is ignored, and its layer record is left as it was.
+            if (null == thisBehaviour.m_Component) return;
+            self.AddChild(thisBehaviour.m_Component);
+            TransformExtension.LocalPositionIdentity(thisBehaviour.m_Component.displayObject.gameObject.transform);
+            // Drops the layer record, so the manager's reordering no longer moves this view. The
+            // type name is used only when FullName is null, so an empty string goes through as is.
+            FGUIManager.Instance.RemoveUIinLayer(FullName ?? typeof(T).ToString());
+        }
+
+        public static T Setfooter<T>(this GComponent self,IUIData uIData=null) where T : FGUIBehaviour, new()
+        {
+            return self.AddCom<T>(uIData);
+        }
+        public  static T SetHeader<T>(this GComponent self, IUIData uIData = null) where T : FGUIBehaviour, new()
+        {
+            return self.AddCom<T>(uIData);
+        }
+        public static void LockFooter(this ScrollPane self, FGUIBehaviour m_behavi, int difference = 0)
+        {
+            if (m_behavi != null)
+            {
+                // The lock size is the source height plus difference, e.g. 120 + (-20) = 100.
+                self.LockFooter(m_behavi.m_Component.sourceHeight + difference);
+            }
+            else
+            {
+                self.LockFooter(0); 
+            }
+        }
+
+        public static void LockHeader(this ScrollPane self, FGUIBehaviour m_behavi, int difference = 0)
+        {
+            if (m_behavi != null)
+            {
+                self.LockHeader(m_behavi.m_Component.sourceHeight + difference);
+            }
+            else
+            {
+                self.LockHeader(0);
+            }
+        }
+
+        public static T  AddCom<T>(this GObject self,IUIData uIData) where T:FGUIBehaviour, new()
+        {
+            // The behaviour wraps self itself, not a new child.
+            var che= FGUIBehaviour.Allocate<T>(self.asCom);
+            che.Init(uIData);
+            return che;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using FairyGUI;
+using QFramework;
+
+namespace QFramework
+{
+	/// <summary>
+	/// Empty IUIData type; holds no data to pass.
+	/// </summary>
+	public class HomePage_Item_indexData : IUIData
+	{
+	}
+}

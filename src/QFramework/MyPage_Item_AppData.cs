@@ -1,0 +1,38 @@
+using QFramework;
+
+namespace QFramework
+{
+	public class MyPage_Item_AppData : IUIData, IPoolable
+	{
+		public string AppName = string.Empty;
+		public int AppSize = 0;
+		public string Developer = string.Empty;
+		public string IconUrl = string.Empty;
+		public string DownUrl = string.Empty;
+		public double AppPrice = 0;
+		public string PackageName = string.Empty;
+
+		/// <summary>
+		/// Resets nothing, so a reused instance keeps its previous field values.
+		/// </summary>
+		public void OnRecycled()
+		{
+		}
+		private bool isrecycled = false;
+		public bool IsRecycled { get => isrecycled; set { isrecycled = value; } }
+
+		/// <summary>
+		/// Maps AppCard fields; PackageSzie feeds AppSize. AppId and Description are not carried.
+		/// </summary>
+		public static MyPage_Item_AppData Adaptor(AppCard appCard) => new MyPage_Item_AppData()
+		{
+			AppName = appCard.AppName,
+			AppSize = appCard.PackageSzie,
+			Developer = appCard.Developer,
+			DownUrl = appCard.DownloadUrl,
+			IconUrl = appCard.Icon2D,
+			AppPrice = appCard.AppPrice,
+			PackageName = appCard.PackageName
+		};
+	}
+}

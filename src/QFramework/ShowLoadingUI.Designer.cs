@@ -1,0 +1,259 @@
+using UnityEngine;
+
+namespace QFramework
+{
+	// Generate Id:139fd02c-70d5-4ef3-bb2a-3948a9f8fe52
+	public class Basics_Button : FGUIBehaviour
+	{
+		
+		FairyGUI.GObject data_n1;
+		FairyGUI.GObject data_n2;
+		FairyGUI.GObject data_n3;
+		FairyGUI.GObject data_title;
+
+		private Basics_ButtonData m_Data;
+
+		
+		FairyGUI.Controller controller_button { get { return m_Component.GetController("button"); } }
+		
+		FairyGUI.GObject n1{
+			get { 
+				if(data_n1 == null){
+					data_n1 = m_Component.GetChild("n1");
+				}
+				return data_n1;
+			}
+		}
+		
+		FairyGUI.GObject n2{
+			get { 
+				if(data_n2 == null){
+					data_n2 = m_Component.GetChild("n2");
+				}
+				return data_n2;
+			}
+		}
+		
+		FairyGUI.GObject n3{
+			get { 
+				if(data_n3 == null){
+					data_n3 = m_Component.GetChild("n3");
+				}
+				return data_n3;
+			}
+		}
+		
+		FairyGUI.GObject title{
+			get { 
+				if(data_title == null){
+					data_title = m_Component.GetChild("title");
+				}
+				return data_title;
+			}
+		}
+		
+
+
+		protected override void InitUI(IUIData uiData = null)
+		{
+			m_Data = uiData as Basics_ButtonData;
+		}
+		
+
+		protected override void ProcessMsg (int eventId,QMsg msg)
+		{
+		}
+
+		protected override void RegisterUIEvent()
+		{
+		}
+
+		protected override void OnShow ()
+		{
+			base.OnShow();
+		}
+
+		protected override void OnHide ()
+		{
+			base.OnHide();
+		}
+
+		private void ShowLog(string content)
+		{
+			Debug.Log("[Basics_Button:]"+content);
+		}
+	}
+	// Generate Id:b59d1e66-4a49-4ec2-b3b8-efb7b756b3a3
+	public class Common_AppCard : FGUIBehaviour
+	{
+		
+		FairyGUI.GObject data_n7;
+		FairyGUI.GObject data_icon;
+		FairyGUI.GObject data_text_AppName;
+		FairyGUI.GObject data_text_gameType;
+		FairyGUI.GObject data_text_Size;
+		FairyGUI.GObject data_text_developer;
+		FairyGUI.GObject data_Background;
+		FairyGUI.GObject data_BtnPlay;
+		FairyGUI.GObject data_btn_uninstall;
+
+		public static string Url
+		{
+			get
+			{
+				return url;
+			}
+		}
+
+		private Common_GetItem m_BtnPlay;
+		private Common_AppCardData m_Data;
+		private static string url = "ui://ko29ehaqi7ug0";
+
+		
+		FairyGUI.Controller controller_locality { get { return m_Component.GetController("locality"); } }
+		
+		FairyGUI.GObject n7{
+			get { 
+				if(data_n7 == null){
+					data_n7 = m_Component.GetChild("n7");
+				}
+				return data_n7;
+			}
+		}
+		
+		FairyGUI.GObject icon{
+			get { 
+				if(data_icon == null){
+					data_icon = m_Component.GetChild("icon");
+				}
+				return data_icon;
+			}
+		}
+		
+		FairyGUI.GObject text_AppName{
+			get { 
+				if(data_text_AppName == null){
+					data_text_AppName = m_Component.GetChild("text_AppName");
+				}
+				return data_text_AppName;
+			}
+		}
+		
+		FairyGUI.GObject text_gameType{
+			get { 
+				if(data_text_gameType == null){
+					data_text_gameType = m_Component.GetChild("text_gameType");
+				}
+				return data_text_gameType;
+			}
+		}
+		
+		FairyGUI.GObject text_Size{
+			get { 
+				if(data_text_Size == null){
+					data_text_Size = m_Component.GetChild("text_Size");
+				}
+				return data_text_Size;
+			}
+		}
+		
+		FairyGUI.GObject text_developer{
+			get { 
+				if(data_text_developer == null){
+					data_text_developer = m_Component.GetChild("text_developer");
+				}
+				return data_text_developer;
+			}
+		}
+		
+		FairyGUI.GObject Background{
+			get { 
+				if(data_Background == null){
+					data_Background = m_Component.GetChild("Background");
+				}
+				return data_Background;
+			}
+		}
+		
+		FairyGUI.GObject BtnPlay{
+			get { 
+				if(data_BtnPlay == null){
+					data_BtnPlay = m_Component.GetChild("BtnPlay");
+				}
+				return data_BtnPlay;
+			}
+		}
+		
+		FairyGUI.GObject btn_uninstall{
+			get { 
+				if(data_btn_uninstall == null){
+					data_btn_uninstall = m_Component.GetChild("btn_uninstall");
+				}
+				return data_btn_uninstall;
+			}
+		}
+		
+		public void RefreshView(Common_AppCardData data)
+		{
+			m_Data = data;
+			if (m_Data == null)
+			{
+				return;
+			}
+			text_AppName.text = data.AppName;
+			text_gameType.text = data.Description;
+			float temp = data.AppSize*1.0f/1024;
+			float filesSzie = data.AppSize %1024;
+			if (data.AppSize>=1024)
+			{
+				text_Size.text = $"{temp:0.0}GB";
+			}
+			else
+			{
+				text_Size.text = $"{filesSzie}MB";
+			}
+			text_developer.text = data.Developer;
+			m_BtnPlay.Caption = TalriRel.Uitl.Uitl.BtnGetCaption(data.PackageName, data.AppPrice);
+			controller_locality.selectedIndex = 0;
+			if(!string.IsNullOrEmpty(data.IconUrl))
+			{
+
+				TalriRel.PictureLoad.LoadPictures.Instance.SetPictures(data.IconUrl, icon.asCom.GetChild("icon") , () => {
+					Show();
+				});
+			}
+			else
+			{
+				Show();
+			}
+			
+			Background.onClick.Set(() => {
+				   this.StateMachineEvent(27000, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
+			});
+		}
+		
+		protected override void InitUI(IUIData uiData = null)
+		{
+			m_Data = uiData as Common_AppCardData;
+			BtnPlay.onClick.Add(()=>{
+				FUIMgr.OpenPanel<Discovery_AppGet>(2).Init(new Discovery_AppGetData
+				{
+					AppName = m_Data.AppName,
+					DownUrl = m_Data.DownUrl,
+					IconPath = m_Data.IconUrl ,
+				});
+			});
+            m_BtnPlay = GComponentExtension.AddCom<Common_GetItem>(BtnPlay, new Common_GetItemData() { });
+			btn_uninstall.onClick.Add(()=>{
+				
+				FUIMgr.OpenPanel<Common_AppUninstall>(0).Init(new Common_AppUninstallData
+				{
+					AppName = m_Data.AppName,
+					AppPackage =m_Data.PackageName
+				});
+	   
+			});
+			RefreshView(m_Data);
+		}
+	}
+}
