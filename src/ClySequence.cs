@@ -1,6 +1,5 @@
 using QFramework;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 
 public class ClySequence : QMonoSingleton<ClySequence>

@@ -1,4 +1,3 @@
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Security.Cryptography;
@@ -242,7 +241,7 @@ namespace EvteRio {
 
         private static readonly string PackageName = "app.launcher.example";
         public static readonly string Realm = "lenovoid_example.evritra.com";
-        public static readonly string LenoveIdBase = "https://uss.lenovomm.com/";
+        public static readonly string LenoveIdBase = Environment.GetEnvironmentVariable("EVRITRA_ID_URL") ?? "https://uss.lenovomm.com/";
         private static readonly string ApiTgtGet = LenoveIdBase + "authen/1.2/tgt/user/get";
         private static readonly string ApiStGet = LenoveIdBase + "authen/1.2/st/get";
         private static readonly string ApiGetImage = LenoveIdBase + "capt/1.2/getimage";

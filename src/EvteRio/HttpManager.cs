@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BestHTTP;
 using UnityEngine;
-using UnityEngine.Networking;
 
 
 namespace EvteRio {

@@ -7,7 +7,7 @@ using EvteRio;
 
 namespace EvteRio {
     public class MirageAccountService {
-        private static readonly string MirageBase = "http://test.mirage-account.example:8081/Mirage/";
+        private static readonly string MirageBase = Environment.GetEnvironmentVariable("MIRAGE_ACCOUNT_URL") ?? "http://test.mirage-account.example:8081/Mirage/";
         private static readonly string ApiUserLogin = MirageBase + "user/userLogin";
         private static readonly string ApiDeviceLogin = MirageBase + "user/deviceLogin";
         private static readonly string ApiWechatLogin = MirageBase + "user/wechatLogin";

@@ -1,7 +1,6 @@
 using UnityEngine;
 using QFramework;
 using FairyGUI;
-using TalriRel.Proxy.InstallApp;
 
 namespace QFramework
 {

@@ -3,7 +3,6 @@ namespace QFramework
 	using UnityEngine;
 	using FairyGUI;
 	using TalriRel.DataDefine;
-	using TalriRel.DataModule;
 	using Telvetra.TalriRel.VideoPlay;
 
 	/// <summary>

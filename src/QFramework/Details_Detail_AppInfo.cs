@@ -5,7 +5,6 @@ namespace QFramework
 	using TalriRel.Uitl;
 	using TalriRel.PictureLoad;
 	using TalriRel.DataDefine;
-	using TalriRel.DataModule;
 	using Telvetra.TalriRel.WebView;
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using FairyGUI;
 using TalriRel.Proxy;
 using TalriRel.Proxy.Discovery;
-using TalriRel.Proxy.Mirage;
 using QFramework;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ namespace QFramework {
 	using UnityEngine;
 	using FairyGUI;
 	using TalriRel.DataDefine;
-	using TalriRel.DataModule;
 
 	/// <summary>
 	/// Discovery section with an app item list and a banner image. InitUI only stores the data.

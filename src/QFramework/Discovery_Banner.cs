@@ -3,9 +3,7 @@ namespace QFramework
 	using UnityEngine;
 	using FairyGUI;
 	using TalriRel.PictureLoad;
-	using MVC;
 	using TalriRel.DataDefine;
-	using TalriRel.DataModule;
 
 	/// <summary>
 	/// Promotional banner. Tapping it opens the detail page of AppId at strip item 0.

@@ -41,6 +41,8 @@ namespace QFramework
         public void OnSingletonInit()
         {
             isQuit = false;
+            // Model replies sent through QMsgCenter reach the views only once the UI manager is added there.
+            QMsgCenter.Instance.AddMsgMgr(3000, this);
         }
 
         protected override void SetupMgrId()

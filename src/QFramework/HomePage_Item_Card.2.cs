@@ -1,11 +1,6 @@
-using DevionGames.UIWidgets;
 using QFramework;
 using UnityEngine;
 using FairyGUI;
-using DG.Tweening;
-using Brilerel;
-using UnityEngine.WSA;
-using DevionGames;
 
 namespace QFramework {
     public partial class HomePage_Item_Card : FGUIBehaviour {

@@ -1,11 +1,7 @@
 using System.Collections.Generic;
-using DevionGames.UIWidgets;
 using QFramework;
 using UnityEngine;
 using FairyGUI;
-using DG.Tweening;
-using Brilerel;
-using UnityEngine.WSA;
 
 namespace QFramework {
     public partial class HomePage_Top_info : FGUIBehaviour {

@@ -1,8 +1,5 @@
 using UnityEngine;
 using FairyGUI;
-using DG.Tweening;
-using Brilerel;
-using UnityEngine.WSA;
 
 namespace QFramework {
     public partial class HomePage_Top_info

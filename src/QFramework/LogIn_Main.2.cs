@@ -2,9 +2,6 @@ using System;
 using QFramework;
 using UnityEngine;
 using FairyGUI;
-using DG.Tweening;
-using Brilerel;
-using UnityEngine.WSA;
 
 namespace QFramework {
     public partial class LogIn_Main : FGUIBehaviour {

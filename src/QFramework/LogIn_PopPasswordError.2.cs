@@ -1,9 +1,6 @@
 using QFramework;
 using UnityEngine;
 using FairyGUI;
-using DG.Tweening;
-using Brilerel;
-using UnityEngine.WSA;
 
 namespace QFramework {
     public partial class LogIn_PopPasswordError : FGUIBehaviour {

@@ -3,7 +3,6 @@ using TalriRel.Proxy;
 using EvteRio;
 using QFramework;
 using UnityEngine;
-using UnityEngine.Networking;
 
 namespace QFramework
 {

@@ -1,7 +1,5 @@
 using FairyGUI;
 using UnityEngine;
-using FairyGUI.Utils;
-using SmartLocalization;
 
 namespace QFramework
 {

@@ -1,6 +1,4 @@
 using FairyGUI;
-using FairyGUI.Utils;
-using SmartLocalization;
 using UnityEngine;
 
 namespace QFramework

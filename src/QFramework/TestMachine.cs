@@ -2,7 +2,6 @@ using FairyGUI;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using DG.Tweening;
 
 namespace QFramework
 {

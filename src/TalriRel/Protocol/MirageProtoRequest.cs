@@ -4,7 +4,6 @@ using QFramework;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 namespace TalriRel.Protocol
 {

@@ -42,6 +42,14 @@ namespace TalriRel.Proxy
         {
             return parser.ParseFrom(Google.Protobuf.ByteString.FromBase64(data));
         }
+
+        /// <summary>
+        /// The Base64 text of the message, the form FromProtoBuff reads.
+        /// </summary>
+        protected string ToProtoBuff<T>(T message) where T : IMessage<T>
+        {
+            return message.ToByteString().ToBase64();
+        }
     }
 
 }

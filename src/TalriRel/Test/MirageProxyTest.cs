@@ -52,7 +52,7 @@ namespace TalriRel.Test
         {
             // The cast to the interface gives null when no proxy is registered under that name,
             // and calling on it then throws.
-            IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Home.Banner.Name);
+            IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Home.BannerInfo.Name);
 
             ((proxy as Proxy.Home.IBannerInfo)).GetBanner( (banners) =>
             {

@@ -1,4 +1,3 @@
-using BestHTTP;
 using Google.Protobuf.Collections;
 using Mirage.BestHttp;
 using TalriRel.Protocol;

@@ -53,16 +53,16 @@ namespace TalriRel.Proxy.Setting
             }
             // The cache key is the proxy name plus the type, for example "Setting.FQA_3" for type
             // 3.
-            if (QSingleton<TalriRel.DataCachePool>.Instance.HasDataCache(string.Format("{0}_{1}", ProxyName, fqaType)))
+            if (QSingleton<TalriRel.Proxy.DataCachePool>.Instance.HasDataCache(string.Format("{0}_{1}", ProxyName, fqaType)))
             {
                 // This replaces Data with the cached list instead of appending to it as the
                 // network path does.
-                Data = FromProtoBuff<GetFqaRes>(GetFqaRes.Parser, QSingleton<TalriRel.DataCachePool>.Instance.DataCache(string.Format("{0}_{1}", ProxyName, fqaType)))
+                Data = FromProtoBuff<GetFqaRes>(GetFqaRes.Parser, QSingleton<TalriRel.Proxy.DataCachePool>.Instance.DataCache(string.Format("{0}_{1}", ProxyName, fqaType)))
                     .Fqas;
 
                 // The ref count is raised under ProxyName alone, not under the typed key that was
                 // read.
-                QSingleton<TalriRel.DataCachePool>.Instance.AddDataRefCount(ProxyName);
+                QSingleton<TalriRel.Proxy.DataCachePool>.Instance.AddDataRefCount(ProxyName);
                 updateView(Data as RepeatedField<FqaInfo>);
                 return;
             }
@@ -90,7 +90,7 @@ namespace TalriRel.Proxy.Setting
                         (Data as RepeatedField<FqaInfo>).AddRange(sdkResRes.Fqas);
                         // The cache is written only after Code is 0, so error replies are never
                         // cached.
-                        QSingleton<TalriRel.DataCachePool>.Instance.AddOrUpdateData(string.Format("{0}_{1}", ProxyName, fqaType), response.Text);
+                        QSingleton<TalriRel.Proxy.DataCachePool>.Instance.AddOrUpdateData(string.Format("{0}_{1}", ProxyName, fqaType), response.Text);
                         updateView(Data as RepeatedField<FqaInfo>);
                         Debug.LogFormat("FQA : {0}", SerializeHelper.ToJson<object>(Data));
                     }

@@ -1,0 +1,9 @@
+using System;
+
+namespace TalriRel.Proxy.Common
+{
+    public interface IAppDetailInfo
+    {
+        void GetAppDetailInfo(string appId, Action<AppInfo> updateView);
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace TalriRel.Proxy.Version
+{
+    public interface ICurrentVersion
+    {
+        string GetVersion();
+        int GetVersionCode();
+    }
+
+    public interface IReleaseVerion
+    {
+        void GetReleaseVersion(int versionCode, Action<PackageVersion> updateView);
+    }
+}

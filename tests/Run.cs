@@ -1,0 +1,64 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Collections.Generic;
+
+namespace Tests
+{
+    /// <summary>
+    /// Runs the player as the README's run command does: a scene start with typed commands, against a
+    /// server stand-in on loopback started in this process.
+    /// </summary>
+    public sealed class Run : IDisposable
+    {
+        public readonly int Port = FreePort();
+        public readonly string DataDir = Path.Combine(Path.GetTempPath(), "mirage-test-" + Guid.NewGuid().ToString("N"));
+        public readonly Dictionary<string, string> Env = new Dictionary<string, string>();
+
+
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>Runs the player with the start component and commands; returns its whole output.</summary>
+        public string Player(string start, params string[] commands)
+        {
+            var dll = Path.Combine(AppContext.BaseDirectory, "Player.dll");
+            var psi = new ProcessStartInfo("dotnet", "\"" + dll + "\" " + start)
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+                WorkingDirectory = AppContext.BaseDirectory,
+            };
+            var baseUrl = "http://127.0.0.1:" + Port + "/";
+            psi.Environment["MIRAGE_CATALOG_URL"] = baseUrl;
+            psi.Environment["MIRAGE_ACCOUNT_URL"] = baseUrl + "Mirage/";
+            psi.Environment["EVRITRA_ID_URL"] = baseUrl;
+            psi.Environment["MIRAGE_DATA_DIR"] = DataDir;
+            foreach (var kv in Env) psi.Environment[kv.Key] = kv.Value;
+            using (var p = Process.Start(psi))
+            {
+                var err = p.StandardError.ReadToEndAsync();
+                var output = p.StandardOutput.ReadToEndAsync();
+                foreach (var c in commands) p.StandardInput.WriteLine(c);
+                p.StandardInput.Close();
+                if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException(start); }
+                return output.Result + err.Result;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
+        }
+    }
+}
