@@ -13,9 +13,15 @@ namespace Tests
     /// </summary>
     public sealed class Run : IDisposable
     {
+        public readonly Server.MirageServer Server = new Server.MirageServer();
         public readonly int Port = FreePort();
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "mirage-test-" + Guid.NewGuid().ToString("N"));
         public readonly Dictionary<string, string> Env = new Dictionary<string, string>();
+
+        public Run(string dataFile = null)
+        {
+            Server.Start(Port, dataFile);
+        }
 
 
         static int FreePort()
@@ -58,6 +64,7 @@ namespace Tests
 
         public void Dispose()
         {
+            Server.Stop();
             if (Directory.Exists(DataDir)) Directory.Delete(DataDir, true);
         }
     }

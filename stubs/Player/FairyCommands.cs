@@ -65,9 +65,24 @@ public static class FairyCommands
         return true;
     }
 
-    public static bool Open(string className)
+    // open CLASS: a panel class opens through FUIMgr.OpenPanel as the app opens panels; a Window subclass is shown
+    // after the package of the panel class named PANEL is loaded (open Window1 Basics_Main).
+    public static bool Open(string className, string panel)
     {
-        return false;
+        var types = System.Reflection.Assembly.Load("App").GetTypes();
+        var type = types.FirstOrDefault(t => t.Name == className || t.FullName == className);
+        if (type == null) return false;
+        if (typeof(Window).IsAssignableFrom(type))
+        {
+            var pack = types.FirstOrDefault(t => t.Name == panel && typeof(QFramework.FGUIBehaviour).IsAssignableFrom(t));
+            if (pack == null) return false;
+            typeof(QFramework.FUIMgr).GetMethod("LoadPack").MakeGenericMethod(pack).Invoke(null, null);
+            ((Window)Activator.CreateInstance(type)).Show();
+            return true;
+        }
+        if (!typeof(QFramework.FGUIBehaviour).IsAssignableFrom(type)) return false;
+        typeof(QFramework.FUIMgr).GetMethod("OpenPanel").MakeGenericMethod(type).Invoke(null, new object[] { 0, null });
+        return true;
     }
 
     static GObject Find(string path)

@@ -98,7 +98,7 @@ public static class Program
                 ok = FairyCommands.Scroll(arg, text);
                 break;
             case "open":
-                ok = FairyCommands.Open(arg);
+                ok = FairyCommands.Open(arg, text);
                 break;
             default:
                 Console.WriteLine("error: unknown command " + cmd);

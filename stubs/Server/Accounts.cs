@@ -58,8 +58,12 @@ namespace Server
         {
             string name = Name(q), captcha;
             if (name == null) return UssError("USS-0100");
-            if (string.IsNullOrEmpty(f["code"])) return UssError("USS-0160");
-            if (!m_Captchas.TryGetValue(f["serialKey"] ?? "", out captcha) || !captcha.Equals(f["code"], StringComparison.OrdinalIgnoreCase)) return UssError("USS-0140");
+            // The captcha is checked when one was issued for serialKey; a screen without one sends none.
+            if (m_Captchas.TryGetValue(f["serialKey"] ?? "", out captcha))
+            {
+                if (string.IsNullOrEmpty(f["code"])) return UssError("USS-0160");
+                if (!captcha.Equals(f["code"], StringComparison.OrdinalIgnoreCase)) return UssError("USS-0140");
+            }
             bool exists = m_Accounts.ContainsKey(name);
             if (f["type"] == "1" && exists) return UssError("USS-0104");
             if (f["type"] != "1" && !exists) return UssError("USS-0103");
