@@ -62,6 +62,16 @@ namespace Tests
             }
         }
 
+        /// <summary>A copy of the server's data file, edited, for a run that needs other data.</summary>
+        public static string DataFile(Action<System.Text.Json.Nodes.JsonObject> edit)
+        {
+            var data = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data.json"))).AsObject();
+            edit(data);
+            var path = Path.GetTempFileName();
+            File.WriteAllText(path, data.ToJsonString());
+            return path;
+        }
+
         public void Dispose()
         {
             Server.Stop();

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("engine")]
     public class StateMachineTests
     {
         public static List<string> Log = new List<string>();
