@@ -2,14 +2,17 @@
 # Starts the server stand-in in the background and the player in front: ./run.sh [StartComponent]
 set -e
 cd "$(dirname "$0")"
-PORT=${MIRAGE_PORT:-18080}
 dotnet build stubs/Server/Server.csproj -nologo -v q >/dev/null
 dotnet build stubs/Player/Player.csproj -nologo -v q >/dev/null
-dotnet stubs/Server/bin/Debug/net10.0/Server.dll --port "$PORT" ${MIRAGE_DATA_FILE:+--data "$MIRAGE_DATA_FILE"} > "${MIRAGE_SERVER_LOG:-/dev/stderr}" &
+LOG=${MIRAGE_SERVER_LOG:-$(mktemp)}
+: > "$LOG"
+dotnet stubs/Server/bin/Debug/net10.0/Server.dll --port "${MIRAGE_PORT:-0}" ${MIRAGE_DATA_FILE:+--data "$MIRAGE_DATA_FILE"} > "$LOG" &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
-for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/$PORT) 2>/dev/null && break; sleep 0.1; done
-export MIRAGE_CATALOG_URL="http://127.0.0.1:$PORT/"
-export MIRAGE_ACCOUNT_URL="http://127.0.0.1:$PORT/Mirage/"
-export EVRITRA_ID_URL="http://127.0.0.1:$PORT/"
+until grep -q "listening on" "$LOG"; do kill -0 $SERVER; sleep 0.1; done
+BASE=$(sed -n 's/^listening on //p' "$LOG")
+echo "server: $BASE (log: $LOG)" >&2
+export MIRAGE_CATALOG_URL="$BASE"
+export MIRAGE_ACCOUNT_URL="${BASE}Mirage/"
+export EVRITRA_ID_URL="$BASE"
 dotnet stubs/Player/bin/Debug/net10.0/Player.dll "${1:-AppMainScene}"

@@ -41,14 +41,14 @@ namespace QFramework
         protected override void InitUI(IUIData uiData = null)
         {
             m_Data = uiData as Common_BannerPictrueData;
-            // A cached full picture is shown directly; otherwise the local thumbnail is used, e.g.
+            // A cached full picture is shown directly; otherwise the thumbnail is loaded, e.g.
             // "a.jpg" becomes "a.jpg500x281.jpg".
             if (TalriRel.PictureLoad.LoadPictures.Instance.HasCachePicture(m_Data.BannerUrl))
             {
                 TalriRel.PictureLoad.LoadPictures.Instance.SetPictures(m_Data.BannerUrl, Item_picture);
             }
             else
-                TalriRel.PictureLoad.LoadPictures.Instance.SetLocalPicture(string.Format("{0}{1}{2}", m_Data.BannerUrl, csThumbnailSize, Path.GetExtension(m_Data.BannerUrl)), Item_picture);
+                TalriRel.PictureLoad.LoadPictures.Instance.SetPictures(string.Format("{0}{1}{2}", m_Data.BannerUrl, csThumbnailSize, Path.GetExtension(m_Data.BannerUrl)), Item_picture);
             Item_picture.onClick.Add(() =>
             {
                 // Clicks only act when the banner belongs to an app detail page.

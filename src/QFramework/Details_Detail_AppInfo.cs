@@ -90,9 +90,8 @@ namespace QFramework
 		public void SetAppInfo(Details_Detail_AppInfoData data){
 			Developer.text = data.detailInfo.Developer;
 			AppName.text = data.detailInfo.AppName;
-			// The text shows the result of CalculateSize as plain ToString(), with no unit or
-			// formatting added.
-			Category_package_size.text = data.detailInfo.CalculateSize().ToString();
+			// The text shows PackageSzie as plain ToString(), with no unit or formatting added.
+			Category_package_size.text = data.detailInfo.PackageSzie.ToString();
 			SetIcon (data.detailInfo.Icon2D);
 			// The button caption depends on the package name and the price.
 			GetBtn.asCom.GetChild ("Title").asTextField.text = Uitl.BtnGetCaption (data.detailInfo.PackageName, data.detailInfo.AppPrice);

@@ -69,6 +69,7 @@ namespace QFramework
 			// The controller is reset before the button is hidden; both must happen together or
 			// the button shows on the menu or the section stays open.
 			btn_Back.onClick.Add(() => { controller_c1.selectedIndex = 0; btn_Back.visible = false; });
+			controller_c1.onChanged.Add(() => { if (controller_c1.selectedIndex != 0) btn_Back.visible = true; });
 
         }
 

@@ -58,7 +58,7 @@ namespace QFramework {
             // app id.
             Fore_Icon.onClick.Add (() => {
                 Debug.LogFormat ("{0}_btn is OnClick", data.appName);
-                this.StateMachineEvent (HomePage_Main_HomeCtrl.Event.CardDetail.ToString (),
+                this.StateMachineEvent (27000,
                     "AppDetail", data.appId, (int) ForewardType.FIRE);
             });
 

@@ -10,6 +10,7 @@ namespace QFramework {
         /// bottom bar.
         /// </summary>
         private bool isFrist = true;
+        private HomePage_Bottom_Home m_Bottom;
 
         #region CLIENT_SECTION
 
@@ -24,7 +25,7 @@ namespace QFramework {
         #region LifeCycle
 
         /// <summary>
-        /// InitUI may run more than once; only the data reference is refreshed on later calls.
+        /// InitUI may run more than once; later calls refresh the data reference and reset the tab bar.
         /// </summary>
         protected override void InitUI (IUIData uiData = null) {
             m_Data = uiData as HomePage_Main_HomeData;
@@ -33,9 +34,10 @@ namespace QFramework {
                 this.SetFullScreen();
                 // The bottom bar is created under Bottom_home and then reparented into
                 // CommonContent, so it is laid out inside the content area.
-                var bottomCom = Bottom_home.AddCom<HomePage_Bottom_Home>(new HomePage_Bottom_HomeData());
-                bottomCom.SetParent(CommonContent);
+                m_Bottom = Bottom_home.AddCom<HomePage_Bottom_Home>(new HomePage_Bottom_HomeData());
             }
+            // A new home machine starts on its Home page, so the bar goes back to the Home tab.
+            m_Bottom.SetParent(CommonContent);
         }
 
         protected override void ProcessMsg (int eventId, QMsg msg) {

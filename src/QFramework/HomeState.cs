@@ -26,13 +26,13 @@ public class HomeState : State
     {
         Debug.Log("HomeState EnterState");
         m_Entity = FUIMgr.OpenPanel<HomePage_Main_Home>((int)QPanelLayerType.Panel, null);
-        // A new HomeUICtr machine begins with "Normal" on every entry, and the handle is kept in
-        // m_Machine.
+        // A new HomeUICtr machine begins with "Normal" on every entry and ends in ExitState.
         m_Machine = this.StateMachine<HomeUICtr>().Begin(null, "Normal");
     }
 
     public override void ExitState()
     {
+        m_Machine.Destroy();
         FUIMgr.ClosePanle<HomePage_Main_Home>();
     }
 

@@ -51,21 +51,20 @@ switch (eventId)
 		int index = 0;
 		(((msg as DataMsg).GetData[0] as Google.Protobuf.Collections.RepeatedField<global::FqaInfo>)).ForEach((x) =>
 		{
-			// Pre-increment makes the count of items added one less than ShowCount; with ShowCount
-			// 5 and ten items, four are added.
-			if(++index < ShowCount)
+			if(index++ < ShowCount)
 				list_Qusetion.asList.AddItembyUrl<SettingFaqHelp_SettingFaqHelpItem>(
 
 				new SettingFaqHelp_SettingFaqHelpItemData()
 				{
 					id = x.Id,
-					questions = x.Question
+					questions = x.Question,
+					answers = x.Answer
 				});
 		});
 		
-		// When the reply count differs from five, this sets ShowCount to index, the number of
+		// When fewer items than ShowCount arrive, this sets ShowCount to index, the number of
 		// items received.
-		if(index != 5)
+		if(index < ShowCount)
 			ShowCount -= ShowCount - index ;
 		break;
 }
@@ -75,6 +74,13 @@ switch (eventId)
 void OnUpRefresh()
 {
 ShowCount+=5;
+AskFQA();
+}
+
+// The FAQ type asked for is 3, as in MirageProxyTest.
+void AskFQA()
+{
+	SendMsg(QMsg.Allocate<DataMsg>(SettingEventID.FQA).Init(J => { J.SetData(3); }));
 }
 
 
@@ -86,7 +92,7 @@ protected override void RegisterUIEvent() {
 		{
 			FUIMgr.DestroyPanle<SettingFaqHelp_Main>();
 		});
-
+		AskFQA();
 }
 protected override void OnShow()
 {

@@ -39,6 +39,7 @@ m_Data = uiData as SettingFaqHelp_SettingFaqHelpItemData;
 
 	// Throws if uiData is not SettingFaqHelp_SettingFaqHelpItemData, since m_Data is then null.
 	title_Q.text = m_Data.questions;
+	title_A.text = m_Data.answers;
 
 // Drops the relations from the package so the entry starts at its collapsed height.
 n12.relations.ClearAll();

@@ -59,7 +59,7 @@ if (!m_Data.isNeedUpdata)
         .Delay(3)
         .Event(() =>
         {
-            Dispose();
+            FUIMgr.DestroyPanle<SettingPage_ItemPopUpdate>();
         })
         .Begin()
         .DisposeWhen(() => { return isUpdate; });

@@ -204,7 +204,7 @@ namespace FairyGUI
                 {
                     m_GameObject = new GameObject(m_Owner.gameObjectName);
                     // A loader draws its content on a child object.
-                    if (m_Owner is GLoader) new GameObject("Image").transform.SetParent(m_GameObject.transform);
+                    if (m_Owner is GLoader) new GameObject("Image").AddComponent<MeshRenderer>().transform.SetParent(m_GameObject.transform);
                 }
                 return m_GameObject;
             }

@@ -66,7 +66,9 @@ public static class FairyCommands
     }
 
     // open CLASS: a panel class opens through FUIMgr.OpenPanel as the app opens panels; a Window subclass is shown
-    // after the package of the panel class named PANEL is loaded (open Window1 Basics_Main).
+    // after the package of the panel class named PANEL is loaded (open Window1 Basics_Main), one window per class.
+    static readonly Dictionary<Type, Window> s_Windows = new Dictionary<Type, Window>();
+
     public static bool Open(string className, string panel)
     {
         var types = System.Reflection.Assembly.Load("App").GetTypes();
@@ -77,7 +79,9 @@ public static class FairyCommands
             var pack = types.FirstOrDefault(t => t.Name == panel && typeof(QFramework.FGUIBehaviour).IsAssignableFrom(t));
             if (pack == null) return false;
             typeof(QFramework.FUIMgr).GetMethod("LoadPack").MakeGenericMethod(pack).Invoke(null, null);
-            ((Window)Activator.CreateInstance(type)).Show();
+            Window window;
+            if (!s_Windows.TryGetValue(type, out window)) s_Windows[type] = window = (Window)Activator.CreateInstance(type);
+            window.Show();
             return true;
         }
         if (!typeof(QFramework.FGUIBehaviour).IsAssignableFrom(type)) return false;

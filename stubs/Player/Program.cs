@@ -114,12 +114,16 @@ public static class Program
         foreach (var label in GUI.Labels) Console.WriteLine("label: " + label);
         var web = UnityEngine.Object.FindObjectOfType<MobileWebView>();
         if (web != null && web.Html != null) Console.WriteLine("webview: " + web.Html.Length + " chars, title: " + web.Title);
+        var video = UnityEngine.Object.FindObjectOfType<UnityEngine.Video.VideoPlayer>();
+        if (video != null && video.isPrepared) Console.WriteLine("video: " + video.url + (video.isPlaying ? " playing" : " paused") + (video.GetComponent<AudioSource>()?.mute == true ? ", muted" : ""));
         foreach (var field in UiFields(start))
         {
             var widget = (Component)field.GetValue(start);
             if (widget is Text) Console.WriteLine(field.Name + ": " + ((Text)widget).text);
             var label = widget is Button ? widget.GetComponentInChildren<Text>() : null;
             if (label != null && label.text.Length > 0) Console.WriteLine(field.Name + ": " + label.text);
+            var image = widget as RawImage;
+            if (image != null && image.texture != null) Console.WriteLine(field.Name + ": " + image.texture.width + "x" + image.texture.height);
         }
     }
 

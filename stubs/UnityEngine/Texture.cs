@@ -24,6 +24,12 @@ namespace UnityEngine
 
         internal byte[] data { get; private set; }
 
+        // No pixels are kept: the picture's bytes as loaded (PNG from the servers) stand for its encoding.
+        public byte[] EncodeToPNG()
+        {
+            return data;
+        }
+
         // Reads the size of PNG or JPEG bytes; anything else becomes the engine's 8x8 error picture.
         public bool LoadImage(byte[] bytes)
         {

@@ -332,7 +332,12 @@ namespace TalriRel.PictureLoad
 
         public void SavePicToGallery(Texture texture)
         {
-
+            // The device's gallery is a folder under persistentDataPath.
+            string galleryPath = Application.persistentDataPath + "/Gallery/";
+            IOExtension.CreateDirIfNotExists(galleryPath);
+            string filePath = galleryPath + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png";
+            File.WriteAllBytes(filePath, (texture as Texture2D).EncodeToPNG());
+            Debug.LogFormat("[SavePicToGallery] {0}", filePath);
         }
     }
 }

@@ -74,7 +74,7 @@ namespace TalriRel.Proxy.My
         }
 
         /// <summary>
-        /// Drops packages whose name equals the AppName of a held card; the match is exact and
+        /// Drops packages whose name equals the PackageName of a held card; the match is exact and
         /// case-sensitive.
         /// </summary>
         void FilteringAlreadyExistsAppCards(List<string> localApps)
@@ -87,7 +87,7 @@ namespace TalriRel.Proxy.My
             
             localApps.RemoveAll(x =>
             {
-                return Array.Exists(appCards, y => y.AppName.Equals(x));
+                return Array.Exists(appCards, y => y.PackageName.Equals(x));
             });
         }
     }
