@@ -1,11 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
-using System.Threading;
 using BestHTTP;
 using EvteRio;
 using Xunit;
@@ -134,16 +129,6 @@ namespace Tests
                 + "};type passwordInput " + password + ";click registerButton;wait 0.1;show;";
         }
 
-        static string Until(Func<string> value)
-        {
-            for (int i = 0; i < 200; i++, Thread.Sleep(50))
-            {
-                var v = value();
-                if (v != null) return v;
-            }
-            throw new TimeoutException();
-        }
-
         // The demo's messages, one per show, joined by "|"; without a run, on a fresh server.
         static string Messages(string steps)
         {
@@ -156,31 +141,10 @@ namespace Tests
             return string.Join("|", Demo(run, steps).Split('\n').Where(l => l.StartsWith("outputText: ")).Select(l => l.Substring(12)));
         }
 
-        // Runs the demo like run.Player with ";"-separated commands, but writes each only once the one before is
-        // out, filling in {captcha} (this run's, a fresh server's only one) and {code:NAME} (a code not used before)
-        // from the server as a person reading its log would.
+        // Runs the demo with ";"-separated commands ({captcha} and {code:NAME} filled in by run.Player).
         static string Demo(Run run, string steps)
         {
-            var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Player.dll") + "\" MirageAccountDemo")
-            {
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            psi.Environment["EVRITRA_ID_URL"] = run.Server.BaseUrl;
-            psi.Environment["MIRAGE_ACCOUNT_URL"] = run.Server.BaseUrl + "Mirage/";
-            psi.Environment["MIRAGE_DATA_DIR"] = run.DataDir;
-            var used = new HashSet<string>();
-            string code;
-            using (var p = Process.Start(psi))
-            {
-                var output = p.StandardOutput.ReadToEndAsync();
-                foreach (var step in steps.Split(';'))
-                    p.StandardInput.WriteLine(Regex.Replace(step, @"\{captcha\}|\{code:(.+)\}", m => Until(() => !m.Groups[1].Success ? run.Server.LastCaptcha
-                        : run.Server.SmsCodes.TryGetValue(m.Groups[1].Value, out code) && used.Add(code) ? code : null)));
-                p.StandardInput.Close();
-                Assert.True(p.WaitForExit(60000));
-                return output.Result;
-            }
+            return run.Player("MirageAccountDemo", steps.Split(';'));
         }
     }
 }

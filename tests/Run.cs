@@ -4,6 +4,8 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using System.Threading;
 
 namespace Tests
 {
@@ -17,6 +19,7 @@ namespace Tests
         public readonly int Port = FreePort();
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "mirage-test-" + Guid.NewGuid().ToString("N"));
         public readonly Dictionary<string, string> Env = new Dictionary<string, string>();
+        readonly HashSet<string> m_UsedCodes = new HashSet<string>();
 
         public Run(string dataFile = null)
         {
@@ -33,7 +36,9 @@ namespace Tests
             return port;
         }
 
-        /// <summary>Runs the player with the start component and commands; returns its whole output.</summary>
+        /// <summary>Runs the player with the start component and commands; returns its whole output. A command with
+        /// {captcha} (the server's last) or {code:NAME} (a code sent to NAME not used before in this run) is written once
+        /// the server has it, as a person reading its log would.</summary>
         public string Player(string start, params string[] commands)
         {
             var dll = Path.Combine(AppContext.BaseDirectory, "Player.dll");
@@ -55,11 +60,24 @@ namespace Tests
             {
                 var err = p.StandardError.ReadToEndAsync();
                 var output = p.StandardOutput.ReadToEndAsync();
-                foreach (var c in commands) p.StandardInput.WriteLine(c);
+                string code;
+                foreach (var c in commands)
+                    p.StandardInput.WriteLine(Regex.Replace(c, @"\{captcha\}|\{code:(.+)\}", m => Until(() => !m.Groups[1].Success ? Server.LastCaptcha
+                        : Server.SmsCodes.TryGetValue(m.Groups[1].Value, out code) && m_UsedCodes.Add(code) ? code : null)));
                 p.StandardInput.Close();
                 if (!p.WaitForExit(120000)) { p.Kill(); throw new TimeoutException(start); }
                 return output.Result + err.Result;
             }
+        }
+
+        static string Until(Func<string> value)
+        {
+            for (int i = 0; i < 200; i++, Thread.Sleep(50))
+            {
+                var v = value();
+                if (v != null) return v;
+            }
+            throw new TimeoutException();
         }
 
         /// <summary>A copy of the server's data file, edited, for a run that needs other data.</summary>

@@ -49,6 +49,7 @@ namespace QFramework
 		protected override void InitUI(IUIData uiData = null)
 		{
 			m_Data = uiData as Common_ComVerifyData;
+			data_fire_Pop_bg = data_text_Hint = null; // a pooled toast comes back on a new component
 			// Fixed 460 by 90 size, centred horizontally; the top edge sits at screen middle.
 			m_Component.SetSize(460, 90);
 			m_Component.SetPosition(GRoot.inst.width/2  - m_Component.width/2,GRoot.inst.height/2,0);

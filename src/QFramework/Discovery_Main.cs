@@ -131,7 +131,8 @@ namespace QFramework
 				{
 					TagName = item.CatName,
 					ID = item.Id,
-					BannerUrl = item.Banners[0].BackgroundUrl
+					BannerUrl = item.Banners[0].BackgroundUrl,
+					AppId = item.Banners[0].RefCode
 				});
 				if (!TagList.Contains(TagItem))
 				{
@@ -266,6 +267,7 @@ namespace QFramework
 					break;
 				case (int)DiscoveryViewID.RefreshTag:
 					SetBanner((msg as TagMsg).CurrentBannerUrl,(msg as TagMsg).CurrentTag);
+					this.Banner.AppId = (msg as TagMsg).CurrentAppId;
 					// A tag change reloads from the first page with RefreshLenth items.
 					SendMsg(QMsg.Allocate<DataMsg>(DiscoveryEventID.PageAppInfo).Init(x => { x.SetData((msg as TagMsg).CurrentTag, RefreshLenth); }));
 					break;

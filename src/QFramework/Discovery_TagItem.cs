@@ -75,6 +75,7 @@ namespace QFramework
             SendMsg(QMsg.Allocate<TagMsg>(DiscoveryViewID.RefreshTag).Init(x => {
                 x.CurrentTag = m_Data.ID; 
                 x.CurrentBannerUrl = m_Data.BannerUrl; 
+                x.CurrentAppId = m_Data.AppId;
             }));
         }
 

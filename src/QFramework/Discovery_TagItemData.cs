@@ -8,6 +8,7 @@ namespace QFramework
 		public string TagName;
 		public string ID;
 		public string BannerUrl;
+		public string AppId;
 		/// <summary>
 		/// Fields are first set to empty strings, then to null when IsRecycled is false.
 		/// </summary>

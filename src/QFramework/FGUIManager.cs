@@ -317,7 +317,7 @@ namespace QFramework
         int Compare(MgrGcomponent left, MgrGcomponent right)
         {
             if (left._CurrentLevel > right._CurrentLevel) return 1;
-            if (left._CurrentLevel == right._CurrentLevel) return 1;
+            if (left._CurrentLevel == right._CurrentLevel) return 0;
             return -1;
         }
 

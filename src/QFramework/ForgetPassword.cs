@@ -40,9 +40,10 @@ public class ForgetPassword : State
             {
                 switch (code)
                 {
-                    // Only the code "0" acts; any other code leaves the state unchanged.
+                    // Only the code "0" acts: it leads on to RegistrEndLogin; any other code leaves
+                    // the state unchanged.
                     case "0":
-                        parent.SetState(LoginInCtr.Transtion.succeed);
+                        parent.SetState(LoginInCtr.Transtion.registerend);
                         break;
                 } 
             });

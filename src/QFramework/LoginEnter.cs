@@ -37,10 +37,13 @@ public class LoginEnter : State
         { 
             switch(msg)
             {
-                // Only "0" moves the machine to LoginSucceed; other results leave the state
-                // unchanged.
-                case "0":
+                // The proxy hands the message, empty on success, which moves the machine to
+                // LoginSucceed; a refused sign-in opens the password-error popup.
+                case "":
                     parent.SetState(LoginInCtr.Transtion.succeed);
+                    break;
+                default:
+                    FUIMgr.OpenPanel<LogIn_PopPasswordError>(FGUILayer.BOX, null);
                     break;
             }
         });

@@ -97,12 +97,13 @@ namespace QFramework
                     {
                         AccountManager.Instance.ForgotMobilePassword(namber, auth, passwork, response =>
                         {
+                            // A reset the server takes moves the machine on; a refused one shows why.
+                            if (response.isSuccess) parent.SetState(LoginInCtr.Transtion.succeed);
+                            else FUIMgr.OpenPanel<Common_ComVerify>(0, new Common_ComVerifyData() { text = response.errorMessage });
                         });
                     }
                     catch (System.Exception)
                     {
-                        // Only an exception from the reset call moves the machine on and shows the
-                        // notice.
                         parent.SetState(LoginInCtr.Transtion.succeed);
                         FUIMgr.OpenPanel<Common_ComVerify>(0, new Common_ComVerifyData() { text = "测试环境，无法登录" });
                     }

@@ -37,6 +37,7 @@ SettingFaqHelp_MainData m_Data;
 
 protected override void InitUI(IUIData uiData = null) {
 m_Data = uiData as SettingFaqHelp_MainData;
+data_btn_back = data_list_Qusetion = null; // a pooled panel comes back on a new component
 this.SetFullScreen();
 m_Component.fairyBatching = true;
 (list_Qusetion.asList).scrollPane.onPullUpRelease.Add(OnUpRefresh);
@@ -87,7 +88,7 @@ void AskFQA()
 protected override void RegisterUIEvent() {
 
 	this.RegisterEvents<SettingViewID>(SettingViewID.RefreshFQA);
-		ShowCount += 5;
+		ShowCount = 5;
 		btn_back.onClick.Add(()=>
 		{
 			FUIMgr.DestroyPanle<SettingFaqHelp_Main>();

@@ -36,6 +36,7 @@ SettingFaqHelp_SettingFaqHelpItemData m_Data;
 
 protected override void InitUI(IUIData uiData = null) {
 m_Data = uiData as SettingFaqHelp_SettingFaqHelpItemData;
+data_n12 = data_title_Q = data_title_A = null; // a pooled item comes back on a new component
 
 	// Throws if uiData is not SettingFaqHelp_SettingFaqHelpItemData, since m_Data is then null.
 	title_Q.text = m_Data.questions;

@@ -179,8 +179,8 @@ namespace QFramework
 			});
 		}
 		/// <summary>
-		/// Checks the number with ExistUserId first. Only code "0" goes on to send a verification
-		/// code; any other code shows msg in a popup.
+		/// Checks the number with ExistUserId first. Only USER_NAME_NOT_EXIST (a new number) goes on
+		/// to send a verification code; any other code ("0": registered) shows msg in a popup.
 		/// </summary>
 		private void Sendrockon()
 		{
@@ -199,14 +199,14 @@ namespace QFramework
 			{
 				switch (code)
 				{
-					case "0":
+					case ErrorCode.USER_NAME_NOT_EXIST:
 						RegiterAccount();
 						break;
 					default:
 						{
 							var args = new Common_ComVerifyData();
 							args.text = msg;
-							FUIMgr.OpenPanel<Common_ComVerify>(0, null).Init(args);
+							FUIMgr.OpenPanel<Common_ComVerify>(0, args);
 							Log.I(msg);
 						}
 						break;

@@ -5,6 +5,7 @@ public class TagMsg: QMsg {
         private string currenttag;
 
         public  string CurrentBannerUrl;
+        public  string CurrentAppId;
 
 		public string CurrentTag
         {

@@ -69,12 +69,4 @@ namespace QFramework
     {
         FIRE,
     }
-
-    public class HomePage_Main_HomeCtrl
-    {
-        public enum Event
-        {
-            CardDetail,
-        }
-    }
 }

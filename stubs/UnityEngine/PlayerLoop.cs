@@ -50,7 +50,7 @@ namespace UnityEngine
         {
             // Work that is still out waits for its reply, so a reply always lands on the next
             // frame and a run gives the same output every time.
-            if (s_Posted.IsEmpty && Volatile.Read(ref s_InFlight) > 0) s_Signal.Wait(5000);
+            while (s_Posted.IsEmpty && Volatile.Read(ref s_InFlight) > 0 && s_Signal.Wait(5000)) { }
             var due = s_NextFrame.ToArray();
             s_NextFrame.Clear();
             foreach (var a in due) Guard(a);
