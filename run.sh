@@ -9,7 +9,7 @@ LOG=${MIRAGE_SERVER_LOG:-$(mktemp)}
 dotnet stubs/Server/bin/Debug/net10.0/Server.dll --port "${MIRAGE_PORT:-0}" ${MIRAGE_DATA_FILE:+--data "$MIRAGE_DATA_FILE"} > "$LOG" &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
-until grep -q "listening on" "$LOG"; do kill -0 $SERVER; sleep 0.1; done
+for i in $(seq 300); do grep -q "listening on" "$LOG" && break; kill -0 $SERVER; sleep 0.1; done
 BASE=$(sed -n 's/^listening on //p' "$LOG")
 echo "server: $BASE (log: $LOG)" >&2
 export MIRAGE_CATALOG_URL="$BASE"

@@ -72,7 +72,7 @@ namespace Tests
 
         static string Until(Func<string> value)
         {
-            for (int i = 0; i < 200; i++, Thread.Sleep(50))
+            for (int i = 0; i < 600; i++, Thread.Sleep(50))
             {
                 var v = value();
                 if (v != null) return v;

@@ -48,6 +48,7 @@ namespace QFramework {
             );
             // Starts disabled until a phone number of at least 11 characters is entered.
             btn_GetVerifyCode.enabled = false;
+            m_StateMachine?.Destroy(); // a reopened panel runs InitUI again; its old machine ends here
             m_StateMachine = (LoginInCtr) this.StateMachine<LoginInCtr>()
             .OnValueChange((x,y)=>{
                 switch(y){

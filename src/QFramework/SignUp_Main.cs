@@ -206,6 +206,7 @@ namespace QFramework
 						{
 							var args = new Common_ComVerifyData();
 							args.text = msg;
+							btn_SendVerification.enabled = true; // no countdown runs to enable it again
 							FUIMgr.OpenPanel<Common_ComVerify>(0, args);
 							Log.I(msg);
 						}
