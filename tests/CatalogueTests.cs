@@ -14,10 +14,6 @@ namespace Tests
 {
     public class CatalogueTests
     {
-        static int Count(string text, string part)
-        {
-            return Regex.Matches(text, Regex.Escape(part)).Count;
-        }
 
         [Fact]
         public void TestGetDataLogsEachBannerCorner()
@@ -49,11 +45,11 @@ namespace Tests
             {
                 var output = run.Player("MirageProxyTest", commands.ToArray());
                 foreach (var part in new[] { "banner1_corner.png", "\"Name\":\"Editors' Picks\"", "\"CatName\":\"Adventure\"", "\"AppId\":\"10\"", "\"AppName\":\"Moss Lantern\"", "\"AppName\":\"Glass Meadow\"", "How do I install an app?", "\"VersionName\":\"1.0.1\"" })
-                    Assert.True(Count(output, part) >= 2, part);
-                Assert.Equal(3, Count(output, "\"CatName\":\"Adventure\""));
+                    Assert.True(Run.Count(output, part) >= 2, part);
+                Assert.Equal(3, Run.Count(output, "\"CatName\":\"Adventure\""));
                 foreach (var fetched in new[] { "Banner : ", "AppRecommends : ", "AppCategorys : ", "AppDetailInfo requestResult", "MyGames : ", "FQA : " })
-                    Assert.Equal(1, Count(output, fetched));
-                Assert.Equal(2, Count(output, "ReleaseVersion : "));
+                    Assert.Equal(1, Run.Count(output, fetched));
+                Assert.Equal(2, Run.Count(output, "ReleaseVersion : "));
             }
         }
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Collections.Generic;
 using System.Text.Json.Nodes;
-using System.Text.RegularExpressions;
 using QFramework;
 using TalriRel.Proxy;
 using TalriRel.Proxy.Common;
@@ -25,11 +24,6 @@ namespace Tests
             return output;
         }
 
-        // The output of each "show".
-        static string[] Shows(string output)
-        {
-            return Regex.Split(output, "> show\n").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
-        }
 
         [Theory]
         [InlineData(Banner, "1", "GET")]
@@ -44,7 +38,7 @@ namespace Tests
             int items = app["banners"].AsArray().Count + (video ? 1 : 0);
             using (var run = new Run(Run.DataFile(d => d["games"]["10000000001"] = new JsonArray("12"))))
             {
-                var show = Shows(Play(run, entry.Split(';').Concat(new[] { "wait 1", "show" }).ToArray()))[0];
+                var show = Run.Shows(Play(run, entry.Split(';').Concat(new[] { "wait 1", "show" }).ToArray()))[0];
                 foreach (var text in new[] { "AppName=" + app["appName"], "Developer=" + app["developer"], "Category_package_size=" + app["packageSzie"], "GetBtn/Title=" + caption })
                     Assert.Contains("AppDetail/Detail_App/" + text.Replace("=", " GTextField text=\"") + "\"\n", show);
                 Assert.Contains("AppDetail/Detail_App/Icon_Mask/mask_Icon GLoader texture=4x4", show);
@@ -62,7 +56,7 @@ namespace Tests
             {
                 var output = Play(run, Banner, "wait 1", "show");
                 Assert.Contains("app detail info error !!! appId:999 errorCode:", output);
-                Assert.Contains("Main_Home/Bottom_home GComponent tab=0", Shows(output)[0]);
+                Assert.Contains("Main_Home/Bottom_home GComponent tab=0", Run.Shows(output)[0]);
                 Assert.DoesNotContain("AppDetail", output);
             }
         }
@@ -72,7 +66,7 @@ namespace Tests
         {
             using (var run = new Run())
             {
-                var show = Shows(Play(run, Banner, "wait 1", "tap AppDetail/Detail_App/GetBtn", "wait 0.5", "show"))[0];
+                var show = Run.Shows(Play(run, Banner, "wait 1", "tap AppDetail/Detail_App/GetBtn", "wait 0.5", "show"))[0];
                 Assert.Contains("AppGet/text_AppName GTextField text=\"\"Moss Lantern\"\"", show);
             }
         }
@@ -82,7 +76,7 @@ namespace Tests
         {
             using (var run = new Run())
             {
-                var shows = Shows(Play(run, Banner, "wait 1", "show", "tap " + Strip + "/0/Btn_Play", "show", "tap " + Strip + "/0/Btn_Play", "wait 0.2", "show",
+                var shows = Run.Shows(Play(run, Banner, "wait 1", "show", "tap " + Strip + "/0/Btn_Play", "show", "tap " + Strip + "/0/Btn_Play", "wait 0.2", "show",
                     "scroll " + Strip + " down", "show"));
                 var video = "video: " + run.Server.BaseUrl + "video/1.mp4 ";
                 Assert.Equal(new[] { "playing", "paused", "playing", "paused" }, shows.Select(s => s.Contains(video + "playing") ? "playing" : s.Contains(video + "paused") ? "paused" : "none"));
@@ -98,7 +92,7 @@ namespace Tests
                 var output = Play(run, Banner, "wait 1", "scroll " + Strip + " down", "tap " + Strip + "/1/Item_picture", "wait 0.5", "show",
                     "scroll Main/ItemList up", "tap Main/BtnVolume", "show", "scroll Main/ItemList down", "scroll Main/ItemList down",
                     "tap Main/BtnSave", "tap Main/BtnMasterMap", "wait 0.5", "tap Main/BtnSave", "show", "tap Main/BtnBack", "wait 0.5", "show");
-                var shows = Shows(output);
+                var shows = Run.Shows(output);
                 Assert.Contains("Main/PageFooter GTextField text=\"2/4\"", shows[0]);
                 Assert.Contains("Main/PageFooter GTextField text=\"1/4\"", shows[1]);
                 Assert.Contains("Main/BtnVolume GButton Mute=1", shows[1]);
@@ -117,7 +111,7 @@ namespace Tests
         {
             using (var run = new Run())
             {
-                var shows = Shows(Play(run, "show", Banner, "wait 1", "tap AppDetail/Detail_VideoPic/Back", "wait 0.5", "show"));
+                var shows = Run.Shows(Play(run, "show", Banner, "wait 1", "tap AppDetail/Detail_VideoPic/Back", "wait 0.5", "show"));
                 Func<string, string> home = s => string.Join("\n", s.Split('\n').Where(l => l.StartsWith("Main_Home")));
                 Assert.Contains(Home + "Top_info/list_contents GList items=5", shows[0]);
                 Assert.Equal(home(shows[0]), home(shows[1]));

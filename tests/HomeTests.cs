@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using FairyGUI;
 using QFramework;
 using Xunit;
@@ -10,10 +9,6 @@ namespace Tests
         const string Content = "Main_Home/CommonContent/";
         const string First = Content + "Top_info/list_contents/0/";
 
-        static int Count(string text, string part)
-        {
-            return Regex.Matches(text, Regex.Escape(part)).Count;
-        }
 
         [Fact]
         public void StartShowsTheShellTheHomePageAndTheFpsLabel()
@@ -38,7 +33,7 @@ namespace Tests
                 Assert.Contains("ItemPopUpdate/text_version GTextField text=\"1.0.1\"", output);
                 Assert.Contains("text_versiondescribe GTextField text=\"1. Faster store pages.", output);
                 Assert.Contains("OpenURL: " + run.Server.BaseUrl + "apk/app.launcher.example-1.0.1.apk", output);
-                Assert.Equal(1, Count(output, "ItemPopUpdate GComponent"));
+                Assert.Equal(1, Run.Count(output, "ItemPopUpdate GComponent"));
             }
         }
 
@@ -90,7 +85,7 @@ namespace Tests
                 Assert.Contains(Content + "Main/GameList", parts[2]);
                 Assert.DoesNotContain("list_Tag", parts[2]);
                 Assert.Contains("tab=0", parts[3]);
-                Assert.Equal(1, Count(parts[3], Content + "Top_info GComponent"));
+                Assert.Equal(1, Run.Count(parts[3], Content + "Top_info GComponent"));
                 Assert.DoesNotContain(Content + "Main", parts[3]);
             }
         }

@@ -23,11 +23,6 @@ namespace Tests
             return output;
         }
 
-        // The output of each show.
-        static List<string> Shows(string output)
-        {
-            return output.Split("\n> ").Where(s => s.StartsWith("show")).ToList();
-        }
 
         static void Register(Run run)
         {
@@ -45,7 +40,7 @@ namespace Tests
                     "tap PopPasswordError/btn_forget", "show", "tap Main/btn_back", "type Main/text_Password " + Password, "tap Main/btn_Login", "wait 0.5", "show",
                     "tap Main_Home/Bottom_home/my", "wait 1", "tap Main_Home/CommonContent/Main/com_login/btn_down", "wait 0.5",
                     "type Main/text_Password any", "tap Main/btn_Login", "wait 0.5", "show");
-                var shows = Shows(output);
+                var shows = Run.Shows(output);
                 Assert.Contains(Toast + "\"账号密码不能为空\"", shows[0]);
                 Assert.Contains("PopPasswordError/btn_forget GButton", shows[1]);
                 Assert.DoesNotContain("PopPasswordError", shows[2]);
@@ -63,7 +58,7 @@ namespace Tests
         {
             using (var run = new Run())
             {
-                var shows = Shows(SignIn(run, "type Main/text_Account 138", "type Main/text_Password pw", "tap Main/btn_Hidden", "show",
+                var shows = Run.Shows(SignIn(run, "type Main/text_Account 138", "type Main/text_Password pw", "tap Main/btn_Hidden", "show",
                     "tap Main/btn_Hidden", "tap Main/btn_Clear", "show", "tap Main/btn_back", "show"));
                 Assert.Contains("Main/text_Password GTextInput text=\"pw\"\n", shows[0]);
                 Assert.Contains("Main/text_Password GTextInput text=\"pw\" password\n", shows[1]);
@@ -78,7 +73,7 @@ namespace Tests
             using (var run = new Run())
             {
                 Register(run);
-                var shows = Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone 1390000111", "show", "type Main/text_InputPhone " + Phone,
+                var shows = Run.Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone 1390000111", "show", "type Main/text_InputPhone " + Phone,
                     "tap Main/btn_GetVerifyCode", "wait 1.1", "show", "tap Main/btn_Reset", "show", "wait 2.1", "type Main/text_ResetInputVerifyCode 000000",
                     "type Main/text_ResetInputPassword short1", "tap Main/btn_Reset", "show", "type Main/text_ResetInputPassword newpass12",
                     "tap Main/btn_Reset", "wait 0.3", "show", "type Main/text_ResetInputVerifyCode " + Code, "tap Main/btn_Reset", "wait 0.5", "show"));
@@ -90,7 +85,7 @@ namespace Tests
                 Assert.Contains(Toast + "\"密码长度不能小于8\"", shows[3]);
                 Assert.Contains(Toast + "\"校验码错误或失效。\"", shows[4]);
                 Assert.Contains(Home, shows[5]);
-                shows = Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 0.3",
+                shows = Run.Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 0.3",
                     "tap Main/btn_back", "show", "tap Main/btn_back", "show", "type Main/text_Account " + Phone, "type Main/text_Password newpass12",
                     "tap Main/btn_Login", "wait 0.5", "show"));
                 Assert.Contains("Main GComponent c1=1", shows[0]);
@@ -104,7 +99,7 @@ namespace Tests
         {
             using (var run = new Run())
             {
-                var shows = Shows(SignIn(run, ToSignUp.Concat(new[] { "show", "tap Main/btn_signin", "show", "type Main/text_InputVerifyCode " + Code,
+                var shows = Run.Shows(SignIn(run, ToSignUp.Concat(new[] { "show", "tap Main/btn_signin", "show", "type Main/text_InputVerifyCode " + Code,
                     "type Main/text_InputPassword abcdefgh", "tap Main/btn_signin", "show", "type Main/text_InputPassword " + Password,
                     "tap Main/btn_signin", "wait 0.5", "show" }).ToArray()));
                 Assert.Contains("Main GComponent c1=1", shows[0]);
@@ -115,7 +110,7 @@ namespace Tests
                 var output = SignIn(run, ToSignUp.Concat(new[] { "show", "tap Main/btn_back", "type Main/text_InputPhone 13900002222",
                     "tap Main/btn_Getverification", "wait 0.5", "tap Main/btn_back", "show", "tap Main/btn_back", "show",
                     "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 0.3" }).ToArray());
-                shows = Shows(output);
+                shows = Run.Shows(output);
                 Assert.Contains(Toast + "\"用户名已存在\"", shows[0]);
                 Assert.Contains("Main GComponent c1=0", shows[1]);
                 Assert.Contains("Main/text_InputPhone GTextInput", shows[1]);

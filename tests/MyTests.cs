@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using FairyGUI;
 using Google.Protobuf.Collections;
 using QFramework;
@@ -20,10 +19,6 @@ namespace Tests
             return output.Substring(output.IndexOf("> tap Main_Home/Bottom_home/my"));
         }
 
-        static int Count(string text, string part)
-        {
-            return Regex.Matches(text, Regex.Escape(part)).Count;
-        }
 
         [Fact]
         public void MyTabListsTheUsersGamesWithTheirCaptions()
@@ -50,9 +45,9 @@ namespace Tests
                 run.Env["MIRAGE_INSTALLED_APPS"] = Installed;
                 var output = My(run, "show");
                 Assert.Contains(Main + "GameList GList items=6", output);
-                Assert.Equal(1, Count(output, "text=\"Moss Lantern\""));
-                Assert.Equal(1, Count(output, "text=\"Velvet Comet\""));
-                Assert.Equal(2, Count(output, "text=\"PLAY\""));
+                Assert.Equal(1, Run.Count(output, "text=\"Moss Lantern\""));
+                Assert.Equal(1, Run.Count(output, "text=\"Velvet Comet\""));
+                Assert.Equal(2, Run.Count(output, "text=\"PLAY\""));
             }
         }
 
@@ -78,7 +73,7 @@ namespace Tests
                 output = output.Substring(output.IndexOf("> show"));
                 Assert.Contains(Main + "GameList GList items=6", output);
                 foreach (var name in new[] { "Moss Lantern", "Copper Kite Rally", "Glass Meadow", "Hollow Pine", "Knot Theory Blocks", "Velvet Comet" })
-                    Assert.Equal(1, Count(output, "text_AppName GTextField text=\"" + name + "\""));
+                    Assert.Equal(1, Run.Count(output, "text_AppName GTextField text=\"" + name + "\""));
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Collections.Generic;
@@ -78,6 +79,17 @@ namespace Tests
                 if (v != null) return v;
             }
             throw new TimeoutException();
+        }
+
+        /// <summary>The output of each "show" in a player's output.</summary>
+        public static string[] Shows(string output)
+        {
+            return output.Split("> show").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
+        }
+
+        public static int Count(string text, string part)
+        {
+            return Regex.Matches(text, Regex.Escape(part)).Count;
         }
 
         /// <summary>A copy of the server's data file, edited, for a run that needs other data.</summary>

@@ -23,10 +23,6 @@ namespace Tests
             return output.Substring(output.IndexOf("> tap Main_Home/CommonContent/Main/BtnSetting"));
         }
 
-        static string[] Shows(string output)
-        {
-            return output.Split("> show").Skip(1).Select(s => s.Split("\n> ")[0]).ToArray();
-        }
 
         static string EqualVersion()
         {
@@ -52,7 +48,7 @@ namespace Tests
             {
                 var output = Settings(run, true, "tap " + Rows + "3", "show", "tap ItemPopUpdate/btn_Update", "show",
                     "tap " + Rows + "3", "tap ItemPopUpdate/btn_Cancel", "show");
-                var shows = Shows(output);
+                var shows = Run.Shows(output);
                 Assert.Contains("ItemPopUpdate GComponent IsUpdate=0", shows[0]);
                 Assert.Contains("ItemPopUpdate/text_version GTextField text=\"1.0.1\"", shows[0]);
                 Assert.Contains("text_versiondescribe GTextField text=\"1. Faster store pages.", shows[0]);
@@ -68,7 +64,7 @@ namespace Tests
             using (var run = new Run(EqualVersion()))
             {
                 var output = Settings(run, false, "tap " + Rows + "3", "wait 2.5", "show", "wait 0.7", "show", "tap " + Rows + "3", "show");
-                var shows = Shows(output);
+                var shows = Run.Shows(output);
                 Assert.Contains("ItemPopUpdate GComponent IsUpdate=1", shows[0]);
                 Assert.DoesNotContain("ItemPopUpdate/btn_Cancel", shows[0]);
                 Assert.DoesNotContain("ItemPopUpdate", shows[1]);
@@ -83,7 +79,7 @@ namespace Tests
             {
                 var output = Settings(run, true, "tap " + Rows + "1", "wait 1", "show", "scroll " + Faq + " down", "tap " + Faq + "/7", "show",
                     "tap 1/btn_back", "show", "tap " + Rows + "1", "wait 0.5", "show");
-                var shows = Shows(output);
+                var shows = Run.Shows(output);
                 Assert.Contains(Faq + " GList items=5", shows[0]);
                 Assert.Contains(Faq + "/0/title_Q GTextField text=\"How do I install an app?\"", shows[0]);
                 Assert.DoesNotContain("title_A", shows[0]);
@@ -113,7 +109,7 @@ namespace Tests
             {
                 var output = run.Player("AppMainScene", "wait 2", "show", "tap Main_Home/Bottom_home/my", "wait 1",
                     "tap Main_Home/CommonContent/Main/BtnSetting", "wait 1", "tap Main/btn_back", "wait 2", "show");
-                var shows = Shows(output).Select(s => Regex.Replace(s.Substring(0, s.IndexOf("label:")), "\n(?!Main_Home)[^\n]*", "")).ToArray();
+                var shows = Run.Shows(output).Select(s => Regex.Replace(s.Substring(0, s.IndexOf("label:")), "\n(?!Main_Home)[^\n]*", "")).ToArray();
                 Assert.Contains("Main_Home/Bottom_home GComponent tab=0", shows[0]);
                 Assert.Equal(shows[0], shows[1]);
             }
@@ -126,14 +122,14 @@ namespace Tests
             {
                 var output = Settings(run, true, "tap " + Rows + "1", "wait 1", "scroll " + Faq + " down", "scroll " + Faq + " down", "show",
                     "scroll " + Faq + " down", "show");
-                Assert.Contains(Faq + " GList items=13", Shows(output)[0]);
-                Assert.Contains(Faq + " GList items=13", Shows(output)[1]);
+                Assert.Contains(Faq + " GList items=13", Run.Shows(output)[0]);
+                Assert.Contains(Faq + " GList items=13", Run.Shows(output)[1]);
             }
             using (var run = new Run(Run.DataFile(d => { while (d["fqas"]["3"].AsArray().Count > 3) d["fqas"]["3"].AsArray().RemoveAt(0); })))
             {
                 var output = Settings(run, true, "tap " + Rows + "1", "wait 1", "show", "scroll " + Faq + " down", "show");
-                Assert.Contains(Faq + " GList items=3", Shows(output)[0]);
-                Assert.Contains(Faq + " GList items=3", Shows(output)[1]);
+                Assert.Contains(Faq + " GList items=3", Run.Shows(output)[0]);
+                Assert.Contains(Faq + " GList items=3", Run.Shows(output)[1]);
             }
         }
 
