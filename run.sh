@@ -11,6 +11,7 @@ SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT
 for i in $(seq 300); do grep -q "listening on" "$LOG" && break; kill -0 $SERVER; sleep 0.1; done
 BASE=$(sed -n 's/^listening on //p' "$LOG")
+[ -n "$BASE" ]
 echo "server: $BASE (log: $LOG)" >&2
 export MIRAGE_CATALOG_URL="$BASE"
 export MIRAGE_ACCOUNT_URL="${BASE}Mirage/"

@@ -26,11 +26,13 @@ namespace Tests
         }
 
         [Fact]
-        public void SceneCtrStartsWithoutError()
+        public void SceneCtrReadiesResourcesAndTheHomeModel()
         {
             using (var run = new Run())
             {
-                Assert.DoesNotContain("Error", run.Player("SceneCtr", "wait 0.2"));
+                var output = run.Player("SceneCtr", "open HomePage_Top_info", "wait 0.5");
+                Assert.DoesNotContain("Error", output);
+                Assert.Contains("Banner : [", output);
             }
         }
 

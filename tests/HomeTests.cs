@@ -1,5 +1,3 @@
-using FairyGUI;
-using QFramework;
 using Xunit;
 
 namespace Tests
@@ -34,6 +32,7 @@ namespace Tests
                 Assert.Contains("text_versiondescribe GTextField text=\"1. Faster store pages.", output);
                 Assert.Contains("OpenURL: " + run.Server.BaseUrl + "apk/app.launcher.example-1.0.1.apk", output);
                 Assert.Equal(1, Run.Count(output, "ItemPopUpdate GComponent"));
+                Assert.True(output.IndexOf("ItemPopUpdate GComponent") > output.IndexOf("Main_Home GComponent"));
             }
         }
 
@@ -45,6 +44,7 @@ namespace Tests
                 var output = run.Player("AppMainScene", "wait 2", "show", "scroll " + First + "list_Banner down", "show");
                 var after = output.Substring(output.IndexOf("> scroll"));
                 Assert.Contains(First + "list_Banner GList items=3", output);
+                Assert.Contains(First + "list_index GList items=3", output);
                 Assert.Contains(First + "list_index/0 GComponent c1=1", output);
                 Assert.Contains(First + "list_index/1 GComponent c1=0", output);
                 Assert.Contains(First + "list_index/0 GComponent c1=0", after);
@@ -59,13 +59,14 @@ namespace Tests
             {
                 var card = Content + "Top_info/list_contents/1/";
                 var output = run.Player("AppMainScene", "wait 2", "tap ItemPopUpdate/btn_Cancel", "show",
-                    "tap " + card + "GetBtn", "show", "tap AppGet/btn_Cancel", "show");
+                    "tap " + card + "GetBtn", "show", "tap AppGet/btn_Cancel", "show", "tap " + card + "GetBtn", "tap AppGet/btn_Down", "show");
                 Assert.Contains(First + "Recomend_tile GTextField text=\"Editors' Picks\"", output);
                 Assert.Contains(card + "AppName GTextField text=\"Moss Lantern\"", output);
                 Assert.Contains(card + "Devoloper GTextField text=\"Example Studio B\"", output);
                 Assert.Contains(card + "Fore_Icon GLoader texture=", output);
                 Assert.Contains("AppGet/text_AppName GTextField text=\"\"Moss Lantern\"\"", output);
-                Assert.DoesNotContain("AppGet", output.Substring(output.LastIndexOf("> show")));
+                Assert.DoesNotContain("AppGet", Run.Shows(output)[2]);
+                Assert.DoesNotContain("AppGet", Run.Shows(output)[3]);
             }
         }
 
@@ -87,6 +88,18 @@ namespace Tests
                 Assert.Contains("tab=0", parts[3]);
                 Assert.Equal(1, Run.Count(parts[3], Content + "Top_info GComponent"));
                 Assert.DoesNotContain(Content + "Main", parts[3]);
+            }
+        }
+
+        [Fact]
+        public void BackFromDetailsLeavesOneTabMachine()
+        {
+            using (var run = new Run())
+            {
+                var output = run.Player("AppMainScene", "wait 2", "tap ItemPopUpdate/btn_Cancel", "tap " + First + "list_Banner/0/Icon_Hover", "wait 1",
+                    "tap AppDetail/Detail_VideoPic/Back", "wait 1", "tap Main_Home/Bottom_home/discovery", "wait 1", "tap Main_Home/Bottom_home/home", "wait 1", "show");
+                Assert.DoesNotContain("Error", output);
+                Assert.Equal(1, Run.Count(Run.Shows(output)[0], Content + "Top_info GComponent"));
             }
         }
 

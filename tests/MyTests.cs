@@ -119,7 +119,7 @@ namespace Tests
             FUIMgr.LoadPack<Common_AppCard>();
             var view = FUIMgr.OpenPanel<MyPage_Main>((int)QPanelLayerType.Panel).m_Component;
             var list = view.GetChild("GameList").asList;
-                        foreach (var reply in new[] { Reply("A", "B"), Reply("B", "C"), Reply() })
+            foreach (var reply in new[] { Reply("A", "B"), Reply("B", "C"), Reply() })
                 QMsgCenter.Instance.SendMsg(QMsg.Allocate<DataMsg>(MyViewID.RefreshMyGames).Init(x => x.SetData(reply)));
             Assert.Equal(3, list.numChildren);
             Assert.Equal("C", list.GetChildAt(2).asCom.GetChild("text_AppName").text);

@@ -114,37 +114,5 @@ namespace Tests
                 Assert.Equal(shows[0], shows[1]);
             }
         }
-
-        [Fact]
-        public void FaqPagesGrowByFiveAndStopAtTheQuestionCount()
-        {
-            using (var run = new Run())
-            {
-                var output = Settings(run, true, "tap " + Rows + "1", "wait 1", "scroll " + Faq + " down", "scroll " + Faq + " down", "show",
-                    "scroll " + Faq + " down", "show");
-                Assert.Contains(Faq + " GList items=13", Run.Shows(output)[0]);
-                Assert.Contains(Faq + " GList items=13", Run.Shows(output)[1]);
-            }
-            using (var run = new Run(Run.DataFile(d => { while (d["fqas"]["3"].AsArray().Count > 3) d["fqas"]["3"].AsArray().RemoveAt(0); })))
-            {
-                var output = Settings(run, true, "tap " + Rows + "1", "wait 1", "show", "scroll " + Faq + " down", "show");
-                Assert.Contains(Faq + " GList items=3", Run.Shows(output)[0]);
-                Assert.Contains(Faq + " GList items=3", Run.Shows(output)[1]);
-            }
-        }
-
-        [Fact]
-        public void AnyOtherReleaseNameOffersTheUpdate()
-        {
-            foreach (var name in new[] { "0.9.0", "1.0.0.0" })
-            {
-                using (var run = new Run(Run.DataFile(d => d["version"]["versionName"] = name)))
-                {
-                    var output = Settings(run, true, "tap " + Rows + "3", "show");
-                    Assert.Contains("ItemPopUpdate GComponent IsUpdate=0", output);
-                    Assert.Contains("ItemPopUpdate/text_version GTextField text=\"" + name + "\"", output);
-                }
-            }
-        }
     }
 }

@@ -58,7 +58,7 @@ namespace QFramework {
             // app id.
             Fore_Icon.onClick.Add (() => {
                 Debug.LogFormat ("{0}_btn is OnClick", data.appName);
-                this.StateMachineEvent (27000,
+                this.StateMachineEvent ((int) HomePage_Main_HomeCtrl.Event.CardDetail,
                     "AppDetail", data.appId, (int) ForewardType.FIRE);
             });
 

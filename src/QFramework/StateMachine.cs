@@ -64,7 +64,6 @@ namespace QFramework
         List<QFramework.State> m_States = new List<QFramework.State>();
         Dictionary<string, List<Action<IEntity, object[]>>> m_Subscribers = new Dictionary<string, List<Action<IEntity, object[]>>>();
         QFramework.State m_Current;
-        protected object m_Owner;
         internal Action<string, string> ValueChange;
 
         public Entity()
@@ -73,10 +72,7 @@ namespace QFramework
 
         public Entity(object m_Obj)
         {
-            m_Owner = m_Obj;
         }
-
-        public State EntityState { get; private set; }
 
         protected virtual void InitState()
         {
@@ -99,9 +95,8 @@ namespace QFramework
             m_States.Add(state);
         }
 
-        internal void Begin(State entityState)
+        internal void Begin()
         {
-            EntityState = entityState;
             InitState();
             RegisterEvent();
             s_Live.Add(this);
@@ -222,7 +217,7 @@ namespace QFramework
         {
             var entity = (T)Activator.CreateInstance(typeof(T), obj ?? m_Owner);
             entity.ValueChange = m_OnValueChange;
-            entity.Begin((Entity.State)Enum.Parse(typeof(Entity.State), entityState));
+            entity.Begin();
             return entity;
         }
     }

@@ -69,4 +69,15 @@ namespace QFramework
     {
         FIRE,
     }
+
+    /// <summary>
+    /// A card's detail event is a state change of MainControl.
+    /// </summary>
+    public class HomePage_Main_HomeCtrl
+    {
+        public enum Event
+        {
+            CardDetail = QMgrID.ChangeState,
+        }
+    }
 }

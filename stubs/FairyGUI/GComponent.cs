@@ -159,7 +159,7 @@ namespace FairyGUI
         }
 
         // Puts the window on top of the root; the first show runs OnInit.
-        public void Show()
+        internal void Show()
         {
             GRoot.inst.AddChild(this);
             if (!m_Inited)

@@ -60,7 +60,7 @@ namespace FairyGUI
 
         public void RemoveChildrenToPool()
         {
-            while (numChildren > 0) RemoveChildToPoolAt(numChildren - 1);
+            while (numChildren > 0) RemoveChildToPoolAt(0);
         }
 
         // Every item is a child, so a virtual list only loops when scrolled.

@@ -25,14 +25,16 @@ public static class Program
             Console.WriteLine("error: no component " + startComponent);
             return 1;
         }
-        var start = new GameObject(type.Name).AddComponent(type);
         // The scene would have made the start component's uGUI widgets; a button has its label as a child.
-        foreach (var field in UiFields(start))
+        var start = new GameObject(type.Name).AddComponent(type, c =>
         {
-            var widget = new GameObject(field.Name).AddComponent(field.FieldType);
-            if (widget is Button) new GameObject("Text").AddComponent<Text>().transform.SetParent(widget.transform);
-            field.SetValue(start, widget);
-        }
+            foreach (var field in UiFields(c))
+            {
+                var widget = new GameObject(field.Name).AddComponent(field.FieldType);
+                if (widget is Button) new GameObject("Text").AddComponent<Text>().transform.SetParent(widget.transform);
+                field.SetValue(c, widget);
+            }
+        });
         PlayerLoop.Frame();
 
         string line;

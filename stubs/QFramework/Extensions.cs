@@ -43,7 +43,7 @@ namespace QFramework
     {
         public static Transform LocalPositionIdentity(this Transform selfTrans)
         {
-            selfTrans.localPosition = Vector3.zero;
+            selfTrans.localPosition = new Vector3(0, 0, 0);
             return selfTrans;
         }
     }

@@ -99,6 +99,6 @@ namespace QFramework
             PathInHierarchy = pathInHierarchy;
         }
 
-        public string PathInHierarchy { get; private set; }
+        internal string PathInHierarchy { get; private set; }
     }
 }

@@ -7,7 +7,7 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
 
-        public Transform transform { get { return gameObject.transform; } }
+        internal Transform transform { get { return gameObject.transform; } }
 
         public T GetComponent<T>()
         {
@@ -29,25 +29,23 @@ namespace UnityEngine
 
     public class Behaviour : Component
     {
-        public bool enabled { get; set; } = true;
+        internal bool enabled { get; set; } = true;
     }
 
     public class Transform : Component
     {
         internal readonly List<Transform> Children = new List<Transform>();
 
-        public Transform parent { get; private set; }
+        internal Transform parent { get; private set; }
 
-        public Vector3 localPosition { get; set; }
-
-        public int childCount { get { return Children.Count; } }
+        internal Vector3 localPosition { get; set; }
 
         public Transform GetChild(int index)
         {
             return Children[index];
         }
 
-        public void SetParent(Transform newParent)
+        internal void SetParent(Transform newParent)
         {
             if (parent != null) parent.Children.Remove(this);
             parent = newParent;

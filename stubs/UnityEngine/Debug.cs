@@ -15,7 +15,7 @@ namespace UnityEngine
             Log(string.Format(format, args));
         }
 
-        public static void LogWarning(object message)
+        internal static void LogWarning(object message)
         {
             Log("Warning: " + message);
         }
@@ -35,7 +35,7 @@ namespace UnityEngine
             LogError(string.Format(format, args));
         }
 
-        public static void LogException(Exception exception)
+        internal static void LogException(Exception exception)
         {
             LogError(exception);
         }

@@ -12,7 +12,7 @@ namespace UnityEngine.Events
             m_Calls += call;
         }
 
-        public void Invoke()
+        internal void Invoke()
         {
             if (m_Calls != null) m_Calls();
         }

@@ -5,7 +5,7 @@ namespace UnityEngine
 {
     public static class GUI
     {
-        public static readonly List<string> Labels = new List<string>();
+        internal static readonly List<string> Labels = new List<string>();
 
         public static void Label(Rect position, string text, GUIStyle style)
         {
@@ -34,11 +34,8 @@ namespace UnityEngine
 
     public struct Color
     {
-        public float r, g, b, a;
-
         public Color(float r, float g, float b, float a)
         {
-            this.r = r; this.g = g; this.b = b; this.a = a;
         }
 
         public static Color green { get { return new Color(0, 1, 0, 1); } }
@@ -46,11 +43,8 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public float x, y, width, height;
-
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x; this.y = y; this.width = width; this.height = height;
         }
     }
 }

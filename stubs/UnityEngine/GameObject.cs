@@ -22,9 +22,9 @@ namespace UnityEngine
 
         public Transform transform { get; private set; }
 
-        public bool activeSelf { get { return m_Active; } }
+        internal bool activeSelf { get { return m_Active; } }
 
-        public bool activeInHierarchy
+        internal bool activeInHierarchy
         {
             get { return m_Active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
@@ -36,10 +36,17 @@ namespace UnityEngine
 
         public Component AddComponent(System.Type type)
         {
+            return AddComponent(type, null);
+        }
+
+        // beforeAwake fills the component first, as a scene's saved fields are.
+        internal Component AddComponent(System.Type type, System.Action<Component> beforeAwake)
+        {
             var c = (Component)System.Activator.CreateInstance(type, true);
             c.name = name;
             c.gameObject = this;
             Components.Add(c);
+            if (beforeAwake != null) beforeAwake(c);
             PlayerLoop.Invoke(c, "Awake");
             return c;
         }
@@ -49,7 +56,7 @@ namespace UnityEngine
             return Components.Where(c => !c.m_Destroyed).OfType<T>().FirstOrDefault();
         }
 
-        public T GetComponentInChildren<T>()
+        internal T GetComponentInChildren<T>()
         {
             var own = GetComponent<T>();
             if (own != null) return own;

@@ -5,7 +5,6 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
-        None = 0,
         Space = 32,
         A = 97,
         K = 107,
@@ -23,7 +22,7 @@ namespace UnityEngine
         }
 
         /// <summary>The key counts as down during the next frame.</summary>
-        public static void PressKey(KeyCode key)
+        internal static void PressKey(KeyCode key)
         {
             s_Pressed.Add(key);
         }

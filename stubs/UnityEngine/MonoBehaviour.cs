@@ -12,6 +12,8 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             var co = new Coroutine(routine);
+            // Started during a frame, it goes on in the next frame, as yield return null does.
+            co.Fresh = PlayerLoop.InFrame;
             if (co.Step()) Coroutines.Add(co);
             return co;
         }
@@ -26,13 +28,10 @@ namespace UnityEngine
         {
             foreach (var co in Coroutines.ToArray())
             {
-                if (!co.Step()) Coroutines.Remove(co);
+                if (co.Fresh) co.Fresh = false;
+                else if (!co.Step()) Coroutines.Remove(co);
             }
         }
-    }
-
-    public class YieldInstruction
-    {
     }
 
     public abstract class CustomYieldInstruction : IEnumerator
@@ -51,9 +50,10 @@ namespace UnityEngine
         }
     }
 
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
+        internal bool Fresh;
 
         internal Coroutine(IEnumerator routine)
         {

@@ -58,10 +58,5 @@ namespace UnityEngine
         {
             return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
         }
-
-        public static implicit operator bool(Object obj)
-        {
-            return obj != null;
-        }
     }
 }

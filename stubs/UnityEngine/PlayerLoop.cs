@@ -9,9 +9,9 @@ using System.Threading;
 
 namespace UnityEngine
 {
-    public static class PlayerLoop
+    internal static class PlayerLoop
     {
-        public const float FrameStep = 1f / 30f;
+        internal const float FrameStep = 1f / 30f;
 
         internal static readonly List<GameObject> Objects = new List<GameObject>();
         static readonly ConcurrentQueue<Action> s_Posted = new ConcurrentQueue<Action>();
@@ -21,16 +21,16 @@ namespace UnityEngine
         static readonly List<Object> s_ToDestroy = new List<Object>();
         static int s_InFlight;
 
-        public static int FrameCount { get; private set; }
+        internal static bool InFrame { get; private set; }
 
         /// <summary>Marks work started off the main loop; its result must come back through Post.</summary>
-        public static void BeginWork()
+        internal static void BeginWork()
         {
             Interlocked.Increment(ref s_InFlight);
         }
 
         /// <summary>Hands an action from any thread to the main loop; it runs at the start of a later frame.</summary>
-        public static void Post(Action action, bool endsWork = false)
+        internal static void Post(Action action, bool endsWork = false)
         {
             s_Posted.Enqueue(() =>
             {
@@ -41,13 +41,14 @@ namespace UnityEngine
         }
 
         /// <summary>Runs an action on the main loop at the start of the next frame.</summary>
-        public static void NextFrame(Action action)
+        internal static void NextFrame(Action action)
         {
             s_NextFrame.Add(action);
         }
 
-        public static void Frame()
+        internal static void Frame()
         {
+            InFrame = true;
             // Work that is still out waits for its reply, so a reply always lands on the next
             // frame and a run gives the same output every time.
             while (s_Posted.IsEmpty && Volatile.Read(ref s_InFlight) > 0 && s_Signal.Wait(5000)) { }
@@ -66,17 +67,18 @@ namespace UnityEngine
                     Invoke(mb, "Start");
                 }
             }
-            foreach (var mb in Behaviours()) Invoke(mb, "Update");
+            // One added during this frame's Start waits for its own Start next frame.
+            foreach (var mb in Behaviours()) if (mb.m_Started) Invoke(mb, "Update");
             foreach (var mb in Behaviours()) Guard(mb.StepCoroutines);
             DestroyPending();
             GUI.Labels.Clear();
-            foreach (var mb in Behaviours()) Invoke(mb, "OnGUI");
+            foreach (var mb in Behaviours()) if (mb.m_Started) Invoke(mb, "OnGUI");
             Input.EndFrame();
-            FrameCount++;
             Time.Advance(FrameStep);
+            InFrame = false;
         }
 
-        public static void Quit()
+        internal static void Quit()
         {
             foreach (var mb in Behaviours()) Invoke(mb, "OnApplicationQuit");
             DestroyPending();

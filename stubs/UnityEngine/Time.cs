@@ -11,8 +11,6 @@ namespace UnityEngine
 
         public static float realtimeSinceStartup { get { return time; } }
 
-        public static int frameCount { get { return PlayerLoop.FrameCount; } }
-
         internal static void Advance(float step)
         {
             time += step;
