@@ -52,15 +52,16 @@ namespace Tests
         [Fact]
         public void LoginWithRightAndWrongPassword()
         {
-            Assert.Equal("注册成功|请输入密码。|" + Logon + "|USS-0101 密码错误。", Messages(Registered + "type passwordInput;click loginButton;show;"
+            Assert.Equal("请输入账号。|注册成功|请输入密码。|" + Logon + "|USS-0101 密码错误。", Messages("type accountInput;click loginButton;show;" + Registered + "type passwordInput;click loginButton;show;"
                 + "type passwordInput pw1;click loginButton;wait 0.2;show;type passwordInput bad;click loginButton;wait 0.2;show"));
         }
 
         [Fact]
         public void ForgotPasswordSetsANewOne()
         {
-            Assert.Equal("注册成功|请输入图片验证码|发送成功，请在发送验证码框中输入手机验证码，密码栏输入新密码，点击确定修改密码。|密码修改成功。|" + Logon,
-                Messages(Registered + "type forgotPassword 忘记密码;type imageCodeInput;click forgotPassword;show;type imageCodeInput {captcha};click forgotPassword;wait 0.1;show;"
+            Assert.Equal("请输入账号。|注册成功|请输入图片验证码|发送成功，请在发送验证码框中输入手机验证码，密码栏输入新密码，点击确定修改密码。|请输入新密码。|请输入验证码|密码修改成功。|" + Logon,
+                Messages("type accountInput;click forgotPassword;show;" + Registered + "type forgotPassword 忘记密码;type imageCodeInput;click forgotPassword;show;type imageCodeInput {captcha};click forgotPassword;wait 0.1;show;"
+                + "type passwordInput;click forgotPassword;show;type passwordInput pw2;type mobileVerifyCodeInput;click forgotPassword;show;"
                 + "type passwordInput pw2;type mobileVerifyCodeInput {code:" + Phone + "};click forgotPassword;wait 0.1;show;click loginButton;wait 0.2;show"));
         }
 

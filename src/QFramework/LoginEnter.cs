@@ -35,11 +35,12 @@ public class LoginEnter : State
         IProxy proxy = QSingleton<ModelProxyManager>.Instance.RetrieveProxy("Account.Login");
         (proxy as ILogin).Login(user, password, (string msg, AccountInfo userInfo) =>
         { 
-            switch(msg)
+            // The proxy hands the message, not the code; the account it hands is empty when the
+            // sign-in is refused, which opens the password-error popup.
+            switch(userInfo.userId != null ? "0" : msg)
             {
-                // The proxy hands the message, empty on success, which moves the machine to
-                // LoginSucceed; a refused sign-in opens the password-error popup.
-                case "":
+                // Only "0" moves the machine to LoginSucceed.
+                case "0":
                     parent.SetState(LoginInCtr.Transtion.succeed);
                     break;
                 default:
