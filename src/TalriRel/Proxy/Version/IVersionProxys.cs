@@ -4,7 +4,6 @@ namespace TalriRel.Proxy.Version
 {
     public interface ICurrentVersion
     {
-        string GetVersion();
         int GetVersionCode();
     }
 
