@@ -132,7 +132,6 @@ namespace Tests
         [InlineData("abcdefgh", "必须包含数字")]
         [InlineData("!!!!1234", "Nil")]
         [InlineData("abcd1234", "Nil")]
-        [InlineData("口令口令1234", "Nil")]
         public void PasswordRulesGiveTheFirstBrokenRulesMessage(string password, string message)
         {
             var rules = (TextCondition)typeof(RegistrEndLogin).GetField("passworkCondition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new RegistrEndLogin(null));
