@@ -106,8 +106,9 @@ namespace Tests
             var proxy = new PageAppInfo();
             proxy.OnRegister();
             RepeatedField<AppCard> apps = null;
-            proxy.GetPageAppInfo("5", 10, x => apps = x);
+            proxy.GetPageAppInfo("5", 3, x => apps = x);
             Engine.Pump(() => apps != null);
+            Assert.Equal(10, apps.Count);
             var first = apps;
             apps = null;
             proxy.GetPageAppInfo("5", 20, x => apps = x);
@@ -120,6 +121,13 @@ namespace Tests
             Assert.Equal(20, apps.Count);
             var cached = GetPageAppsRes.Parser.ParseFrom(Google.Protobuf.ByteString.FromBase64(QSingleton<DataCachePool>.Instance.DataCache("Discovery.PageAppInfo_5")));
             Assert.Equal(20, cached.Apps.Count);
+            apps = null;
+            proxy.GetPageAppInfo("5", 30, x => apps = x);
+            Engine.Pump(() => apps != null);
+            apps = null;
+            proxy.GetPageAppInfo("5", 33, x => apps = x);
+            Engine.Pump(() => apps != null);
+            Assert.Equal(23, apps.Count);
         }
 
         [Fact]

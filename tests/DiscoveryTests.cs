@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
-using Google.Protobuf.Collections;
 using QFramework;
-using TalriRel.Proxy;
-using TalriRel.Proxy.Discovery;
 using TalriRel.Proxy.My;
 using Xunit;
 
@@ -137,25 +134,6 @@ namespace Tests
     [Collection("engine")]
     public class DiscoveryRuleTests
     {
-        [Fact]
-        public void PagesComeTenAtATimeAndTheEndStillAnswers()
-        {
-            var proxy = new PageAppInfo();
-            proxy.OnRegister();
-            RepeatedField<AppCard> apps = null;
-            proxy.GetPageAppInfo("10", 3, x => apps = x);
-            Engine.Pump(() => apps != null);
-            Assert.Equal(5, apps.Count);
-            apps = null;
-            proxy.GetPageAppInfo("10", 5, x => apps = x);
-            Assert.Equal(5, apps.Count);
-            apps = null;
-            proxy.GetPageAppInfo("10", 10, x => apps = x);
-            Engine.Pump(() => apps != null);
-            Assert.Equal(new[] { "24", "25", "26", "27", "28" }, new List<AppCard>(apps).ConvertAll(a => a.AppId));
-            Assert.Equal(10, GetPageAppsRes.Parser.ParseFrom(Google.Protobuf.ByteString.FromBase64(QSingleton<DataCachePool>.Instance.DataCache("Discovery.PageAppInfo_10"))).PageSize);
-        }
-
         [Fact]
         public void CaptionIsPlayWhenInstalledElseGetForFreeElseThePrice()
         {
