@@ -73,7 +73,9 @@ namespace Tests
         {
             using (var run = new Run())
             {
-                var output = Discovery(run, "scroll " + List + " down", "wait 0.3", "show", "tap " + Main + "list_Tag/1", "wait 0.5", "scroll " + List + " down", "wait 0.3", "show");
+                // On a second visit, where the panel sets itself up again.
+                var output = Discovery(run, "tap Main_Home/Bottom_home/home", "wait 1", "tap Main_Home/Bottom_home/discovery", "wait 1",
+                    "scroll " + List + " down", "wait 0.3", "show", "tap " + Main + "list_Tag/1", "wait 0.5", "scroll " + List + " down", "wait 0.3", "show");
                 var more = output.Substring(0, output.IndexOf("> tap " + Main));
                 Assert.Contains("是否刷新True", more);
                 Assert.Equal(10, Cards(more));

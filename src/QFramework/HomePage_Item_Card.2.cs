@@ -56,7 +56,7 @@ namespace QFramework {
             });
             // Tapping the foreground image, not the whole card, raises the detail event with the
             // app id.
-            Fore_Icon.onClick.Add (() => {
+            Fore_Icon.onClick.Set (() => {
                 Debug.LogFormat ("{0}_btn is OnClick", data.appName);
                 this.StateMachineEvent ((int) HomePage_Main_HomeCtrl.Event.CardDetail,
                     "AppDetail", data.appId, (int) ForewardType.FIRE);

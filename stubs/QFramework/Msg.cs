@@ -120,12 +120,13 @@ namespace QFramework
             SetupMgrId();
         }
 
+        // A handler registered twice for an id is still called once.
         public void RegisterEvent<T>(T eventId, OnEvent handler) where T : IConvertible
         {
             List<OnEvent> handlers;
             var id = eventId.ToInt32(null);
             if (!m_Handlers.TryGetValue(id, out handlers)) m_Handlers[id] = handlers = new List<OnEvent>();
-            handlers.Add(handler);
+            if (!handlers.Contains(handler)) handlers.Add(handler);
         }
 
         public void UnRegistEvent<T>(T eventId, OnEvent handler) where T : IConvertible
