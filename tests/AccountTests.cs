@@ -57,6 +57,16 @@ namespace Tests
         }
 
         [Fact]
+        public void LoginTellsWhenTheAccountServiceIsDown()
+        {
+            using (var run = new Run())
+            {
+                run.Env["MIRAGE_ACCOUNT_URL"] = "http://127.0.0.1:" + Run.FreePort() + "/Mirage/";
+                Assert.EndsWith("|1000 网络连接错误。", Messages(run, Registered + "type passwordInput pw1;click loginButton;wait 0.5;show"));
+            }
+        }
+
+        [Fact]
         public void ForgotPasswordSetsANewOne()
         {
             Assert.Equal("请输入账号。|注册成功|请输入图片验证码|发送成功，请在发送验证码框中输入手机验证码，密码栏输入新密码，点击确定修改密码。|请输入新密码。|请输入验证码|密码修改成功。|" + Logon,
@@ -91,6 +101,13 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void LoginErrorsTellWrongCredentialsFromTooManyRequests()
+        {
+            Assert.Equal("用户名或密码错误。", EvritraErrorCode.ExplainCode(EvritraErrorCode.PID_PASSWORD_ERROR));
+            Assert.Equal("请求太频繁，请稍后重试。", EvritraErrorCode.ExplainCode(EvritraErrorCode.LOCK_BY_FREQUENT_REQUEST));
+        }
+
         [Theory]
         [InlineData(200, "", "0", "SUCCESS")]
         [InlineData(400, "<?xml version=\"1.0\"?><Error><Code>USS-0101</Code></Error>", "USS-0101", "密码错误。")]
@@ -98,6 +115,7 @@ namespace Tests
         [InlineData(400, "<?xml version=\"1.0\"?><Ok/>", "1001", "返回数据转换错误。")]
         [InlineData(400, "oops", "1001", "返回数据转换错误。")]
         [InlineData(500, "", "1000", "网络连接错误。")]
+        [InlineData(0, null, "1000", "网络连接错误。")]
         public void UssResponseMapsStatusAndBody(int status, string body, string code, string message)
         {
             var response = new USSResponse(Reply(status, body));
@@ -111,6 +129,7 @@ namespace Tests
         [InlineData(200, "{\"errcode\":0,\"errmsg\":\"\",\"body\":\"oops\"}", "1001", "返回数据转换错误。", null)]
         [InlineData(200, "oops", "1001", "返回数据转换错误。", null)]
         [InlineData(502, "", "1000", "网络连接错误。", null)]
+        [InlineData(0, null, "1000", "网络连接错误。", null)]
         public void MirageLoginResponseParsesTheReply(int status, string body, string code, string message, string userId)
         {
             var response = MirageLoginResponse.From(Reply(status, body));
@@ -120,7 +139,7 @@ namespace Tests
 
         static HTTPResponse Reply(int status, string body)
         {
-            return new HTTPResponse(status, "", Encoding.UTF8.GetBytes(body));
+            return body == null ? null : new HTTPResponse(status, "", Encoding.UTF8.GetBytes(body));
         }
 
         // Registers through the demo with this run's captcha and the code the server sends.

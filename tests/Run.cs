@@ -28,7 +28,7 @@ namespace Tests
         }
 
 
-        static int FreePort()
+        public static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

@@ -6,7 +6,7 @@ namespace EvteRio {
         public int httpCode;
 
         public BaseResponse(HTTPResponse httpResponse) {
-            httpCode = httpResponse.StatusCode;
+            httpCode = httpResponse != null ? httpResponse.StatusCode : 0;
         }
 
         public bool isSuccess {

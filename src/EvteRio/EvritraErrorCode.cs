@@ -65,7 +65,8 @@ namespace EvteRio {
                 mErrorExplain.Add(VERIFY_CODE_ERROR,"校验码错误。");
                 mErrorExplain.Add(LINK_OUT_DATA,"链接已过期。");
                 mErrorExplain.Add(USS_0160,"验证码为空。");
-                mErrorExplain.Add(PID_PASSWORD_ERROR,"请求太频繁，请稍后重试。");
+                mErrorExplain.Add(LOCK_BY_FREQUENT_REQUEST,"请求太频繁，请稍后重试。");
+                mErrorExplain.Add(PID_PASSWORD_ERROR,"用户名或密码错误。");
                 mErrorExplain.Add(BIND_PID_ERROR,"bindpid无效。");
                 mErrorExplain.Add(BIND_PID_DISABLE,"bindpid已被disable。");
                 mErrorExplain.Add(PASSWORD_FORMAT_ERROR,"密码格式错误。");
@@ -76,7 +77,7 @@ namespace EvteRio {
                 mErrorExplain.Add(USS_0606,"无效的回调地址。");
                 mErrorExplain.Add(USS_0607,"无效的签名。");
                 mErrorExplain.Add(USS_0608,"无效的验证随机数。");
-                mErrorExplain.Add(USS_0700,"请求地址无效。");
+                mErrorExplain.Add(USS_0700,"服务暂不可用，请稍后重试。");
             }
             // Null, empty or unknown codes, including local and Mirage codes not in this table,
             // yield an empty string.

@@ -6,7 +6,7 @@ namespace EvteRio {
         public TicketInfo ticketInfo;
 
         public EvritraLoginResponse(HTTPResponse httpResponse) : base(httpResponse) {
-            if (httpResponse.StatusCode == 200) {
+            if (httpCode == 200) {
                 ticketInfo = new TicketInfo();
 
                 XmlDocument doc = new XmlDocument();

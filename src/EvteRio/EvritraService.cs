@@ -33,7 +33,7 @@ namespace EvteRio {
             var sourceStr = name + "evritra.getIsExistBtName4sdk";
             var sign = GetMd5Hash(sourceStr);
 
-            string path = ApiGetIsExistName + "?" + nameType + "=" + name;
+            string path = ApiGetIsExistName + "?" + nameType + "=" + Uri.EscapeDataString(name);
 
             HttpManager.Post(path, new FieldsBuilder()
                 .Add("sign", sign)
@@ -48,7 +48,7 @@ namespace EvteRio {
         /// </summary>
         public static void SendSmsCode(int verifyType, string nameType, string name, string imageCode, Action<USSResponse> onResponse) {
 
-            string path = ApiSendSmsCode + "?" + nameType + "=" + name;
+            string path = ApiSendSmsCode + "?" + nameType + "=" + Uri.EscapeDataString(name);
 
             var fields = new FieldsBuilder()
                 .Add("type", verifyType.ToString())
@@ -65,7 +65,7 @@ namespace EvteRio {
 
         public static void RegLogin(string nameType, string name, string code, string password, Action<USSResponse> onResponse) {
 
-            string path = ApiRegLogin + "?" + nameType + "=" + name;
+            string path = ApiRegLogin + "?" + nameType + "=" + Uri.EscapeDataString(name);
 
             var fields = new FieldsBuilder()
                 .Add("lang", GetLang())
@@ -89,7 +89,7 @@ namespace EvteRio {
         }
 
         public static void GetTGT(string nameType, string name, string password, Action<EvritraLoginResponse> onResponse) {
-            string path = ApiTgtGet + "?" + nameType + "=" + name;
+            string path = ApiTgtGet + "?" + nameType + "=" + Uri.EscapeDataString(name);
 
             var fields = new FieldsBuilder()
                 .Add("password", password)
@@ -110,7 +110,7 @@ namespace EvteRio {
 
         public static void ForgotPassword(string nameType, string name, string code, string newpassword, Action<USSResponse> onResponse) {
 
-            string path = ApiForgotPassword + "?" + nameType + "=" + name;
+            string path = ApiForgotPassword + "?" + nameType + "=" + Uri.EscapeDataString(name);
 
             var fields = new FieldsBuilder()
                 .Add("type", "2")
@@ -130,7 +130,7 @@ namespace EvteRio {
 
         public static void ModifyPassword(string nameType, string name, string password, string newpassword, Action<USSResponse> onResponse) {
 
-            string path = ApiModifyPassword + "?" + nameType + "=" + name;
+            string path = ApiModifyPassword + "?" + nameType + "=" + Uri.EscapeDataString(name);
 
             var fields = new FieldsBuilder()
                 .Add("source", GetSource())
@@ -170,7 +170,7 @@ namespace EvteRio {
                 .Build();
 
             HttpManager.Post(ApiStGet, fields, httpResponse => {
-                Debug.Log("GetST: " + httpResponse.StatusCode);
+                Debug.Log("GetST: " + httpResponse?.StatusCode);
                 onResponse(new EvritraLoginResponse(httpResponse));
             });
         }
@@ -200,6 +200,7 @@ namespace EvteRio {
         private static string GetMd5Hash(string input) {
             MD5 md5Hash = new MD5CryptoServiceProvider();
             byte[] data = md5Hash.ComputeHash(Encoding.Default.GetBytes(input));
+            md5Hash.Dispose();
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < data.Length; i++) {
                 sb.Append(data[i].ToString("x2"));

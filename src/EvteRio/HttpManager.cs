@@ -33,10 +33,8 @@ namespace EvteRio {
             }
 
             var request = new HTTPRequest(new Uri(url), HTTPMethods.Post, (originalRequest, response) => {
-                // Reads response.StatusCode directly, which throws if BestHTTP reports a failure
-                // with a null response.
-                Log.D(Tag, originalRequest .Uri+ "; StatusCode=" + response.StatusCode + "; Message=" + response.Message);
-                Log.D(Tag, "data=" + response.DataAsText);
+                Log.D(Tag, originalRequest .Uri+ "; StatusCode=" + response?.StatusCode + "; Message=" + response?.Message);
+                Log.D(Tag, "data=" + response?.DataAsText);
                 onResponse(response);
             });
             // Fields are sent as form fields in dictionary enumeration order.

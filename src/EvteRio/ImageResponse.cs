@@ -7,7 +7,7 @@ namespace EvteRio {
         public Texture2D image;
 
         public ImageResponse(HTTPResponse httpResponse) : base(httpResponse) {
-            image = httpResponse.DataAsTexture2D;
+            image = httpResponse?.DataAsTexture2D;
         }
     }
 }

@@ -7,7 +7,7 @@ using EvteRio;
 
 namespace EvteRio {
     public class MirageAccountService {
-        private static readonly string MirageBase = Environment.GetEnvironmentVariable("MIRAGE_ACCOUNT_URL") ?? "http://test.mirage-account.example:8081/Mirage/";
+        private static readonly string MirageBase = Environment.GetEnvironmentVariable("MIRAGE_ACCOUNT_URL") ?? "https://test.mirage-account.example:8081/Mirage/";
         private static readonly string ApiUserLogin = MirageBase + "user/userLogin";
         private static readonly string ApiDeviceLogin = MirageBase + "user/deviceLogin";
         private static readonly string ApiWechatLogin = MirageBase + "user/wechatLogin";
@@ -20,7 +20,7 @@ namespace EvteRio {
                 .build();
 
             HttpManager.Post(ApiUserLogin, fields, response => {
-                Debug.Log("userLogin: " + response.DataAsText);
+                Debug.Log("userLogin: " + response?.DataAsText);
                 OnResponse(MirageLoginResponse.From(response));
             });
         }
@@ -31,7 +31,7 @@ namespace EvteRio {
                 .build();
 
             HttpManager.Post(ApiDeviceLogin, fields, response => {
-                Debug.Log("deviceLogin: " + response.DataAsText);
+                Debug.Log("deviceLogin: " + response?.DataAsText);
                 OnResponse(MirageLoginResponse.From(response));
             });
         }

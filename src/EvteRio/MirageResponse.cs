@@ -17,7 +17,7 @@ namespace EvteRio {
         }
 
         public static MirageResponse From(HTTPResponse httpResponse) {
-            if (httpResponse.StatusCode != 200) {
+            if (httpResponse == null || httpResponse.StatusCode != 200) {
                 MirageResponse response = new MirageResponse();
                 response.errcode = MirageErrorCode.CONNECT_ERROR;
                 response.errmsg = MirageErrorCode.ExplainCode(response.errcode);

@@ -11,11 +11,11 @@ namespace EvteRio {
         public string errorMessage;
 
         public USSResponse(HTTPResponse httpResponse) : base(httpResponse) {
-            if (httpResponse.StatusCode == 200) {
+            if (httpCode == 200) {
                 errorCode = "0";
                 errorMessage = ErrorCode.ExplainCode(errorCode);
             }
-            else if (httpResponse.StatusCode / 100 == 4) {
+            else if (httpCode / 100 == 4) {
                 try {
                     if (httpResponse.DataAsText.StartsWith("<?xml")) {
                         if (httpResponse.DataAsText.Contains("Error")) {
