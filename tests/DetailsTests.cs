@@ -31,6 +31,7 @@ namespace Tests
         [InlineData(Banner + ";wait 1;tap AppDetail/Detail_VideoPic/Back;wait 1;tap " + Home + "Top_info/list_contents/4/Fore_Icon", "24", "GET")]
         [InlineData("tap Main_Home/Bottom_home/discovery;wait 1;tap " + Home + "Main/list_AppItem/0/n0", "1", "GET")]
         [InlineData("tap Main_Home/Bottom_home/discovery;wait 1;tap " + Home + "Main/list_AppItem/3/Background", "3", "GET")]
+        [InlineData("tap Main_Home/Bottom_home/discovery;wait 1;tap " + Home + "Main/list_Tag/1;wait 0.5;tap " + Home + "Main/list_AppItem/0/n0", "24", "GET")]
         [InlineData("tap Main_Home/Bottom_home/my;wait 1;tap " + Home + "Main/GameList/0/Background", "12", "GET")]
         public void EachEntryShowsThatApp(string entry, string appId, string caption)
         {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using QFramework;
 using TalriRel.Proxy.My;
@@ -85,6 +86,20 @@ namespace Tests
                 Assert.Equal(5, Cards(After(end, "show")));
                 Assert.DoesNotContain("Tiny Orbit Farm", end);
                 foreach (var part in new[] { more, end }) Assert.DoesNotContain(List + "/footer", After(part, "show"));
+            }
+        }
+
+        [Fact]
+        public void SwitchingTagPastThirtyCardsShowsTheNewTag()
+        {
+            // Enough Adventure apps for eight pages.
+            using (var run = new Run(Run.DataFile(d => { var apps = d["apps"].AsArray(); for (int i = 0; i < 40; i++) { var app = apps[0].DeepClone(); app["appId"] = "x" + i; apps.Add(app); } })))
+            {
+                var commands = new List<string>();
+                for (int i = 0; i < 12; i++) commands.AddRange(new[] { "scroll " + List + " down", "wait 0.3" });
+                var output = Discovery(run, commands.Concat(new[] { "show", "tap " + Main + "list_Tag/1", "wait 0.5", "tap " + Main + "list_Tag/0", "wait 0.5", "show" }).ToArray());
+                Assert.InRange(Cards(Run.Shows(output)[0]), 31, 45);
+                Assert.Equal(5, Cards(Run.Shows(output)[1]));
             }
         }
 

@@ -53,6 +53,18 @@ namespace Tests
         }
 
         [Fact]
+        public void NoBannersLeaveTheHomePageUp()
+        {
+            using (var run = new Run(Run.DataFile(d => d["banners"] = new System.Text.Json.Nodes.JsonArray())))
+            {
+                var output = run.Player("AppMainScene", "wait 2", "show");
+                Assert.DoesNotContain("Error", output);
+                Assert.Contains(First + "list_Banner GList items=0", output);
+                Assert.Contains(Content + "Top_info/list_contents GList items=5", output);
+            }
+        }
+
+        [Fact]
         public void RecommendedCardsOpenTheGetDialogWhichCloses()
         {
             using (var run = new Run())
@@ -77,7 +89,7 @@ namespace Tests
             {
                 var output = run.Player("AppMainScene", "wait 2", "tap ItemPopUpdate/btn_Cancel",
                     "tap Main_Home/Bottom_home/discovery", "wait 1", "show", "tap Main_Home/Bottom_home/my", "wait 1", "show",
-                    "tap Main_Home/Bottom_home/home", "wait 1", "show");
+                    "tap Main_Home/Bottom_home/home", "wait 1", "show", "tap " + Content + "Top_info/list_contents/1/GetBtn");
                 var parts = output.Split("> show");
                 Assert.Contains("tab=1", parts[1]);
                 Assert.Contains(Content + "Main/list_Tag", parts[1]);
@@ -88,6 +100,7 @@ namespace Tests
                 Assert.Contains("tab=0", parts[3]);
                 Assert.Equal(1, Run.Count(parts[3], Content + "Top_info GComponent"));
                 Assert.DoesNotContain(Content + "Main", parts[3]);
+                Assert.Equal(1, Run.Count(parts[3], "GetBtn is OnClick"));
             }
         }
 

@@ -113,7 +113,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RepliesMergeByNameAndAnEmptyOneShowsTheNoGamePage()
+        public void RepliesMergeByNameAndAnEmptyOneKeepsTheList()
         {
             ResMgr.Init();
             FUIMgr.LoadPack<Common_AppCard>();
@@ -123,7 +123,7 @@ namespace Tests
                 QMsgCenter.Instance.SendMsg(QMsg.Allocate<DataMsg>(MyViewID.RefreshMyGames).Init(x => x.SetData(reply)));
             Assert.Equal(3, list.numChildren);
             Assert.Equal("C", list.GetChildAt(2).asCom.GetChild("text_AppName").text);
-            Assert.Equal(1, view.GetController("NoGame").selectedIndex);
+            Assert.Equal(0, view.GetController("NoGame").selectedIndex);
             FUIMgr.DestroyPanle<MyPage_Main>();
         }
     }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using FairyGUI;
 using QFramework;
 using Xunit;
@@ -36,8 +38,46 @@ namespace Tests
             Assert.Same(panel, FUIMgr.OpenPanel<Common_uninstall>());
             Assert.True(view.displayObject.gameObject.activeSelf);
             FUIMgr.DestroyPanle<Common_uninstall>();
-            Assert.NotSame(view, FUIMgr.OpenPanel<Common_uninstall>().m_Component);
+            var again = FUIMgr.OpenPanel<Common_uninstall>();
+            Assert.NotSame(view, again.m_Component);
+            // The old view's destroy at the frame's end leaves the panel made again in its frame.
+            UnityEngine.PlayerLoop.Frame();
+            Assert.NotNull(again.m_Component);
             FUIMgr.DestroyPanle<Common_uninstall>();
+        }
+
+        [Fact]
+        public void AsyncOpensOfOnePanelAllGetThatPanel()
+        {
+            var got = new List<IFUIBehaviour>();
+            FUIMgr.OpenPanelAsyn<Common_uninstall>(0, null, got.Add);
+            FUIMgr.OpenPanelAsyn<Common_uninstall>(0, null, got.Add);
+            Engine.Pump(() => got.Count == 2);
+            FUIMgr.OpenPanelAsyn<Common_uninstall>(0, null, got.Add);
+            UnityEngine.PlayerLoop.Frame();
+            Assert.Equal(3, got.Count);
+            Assert.All(got, panel => Assert.Same(got[0], panel));
+            Assert.Equal(1, Enumerable.Range(0, GRoot.inst.numChildren).Count(i => GRoot.inst.GetChildAt(i).gameObjectName == "uninstall"));
+            FUIMgr.DestroyPanle<Common_uninstall>();
+        }
+
+        [Fact]
+        public void ReleasingAPackageThroughOnePanelLetsItsOthersLoadItAgain()
+        {
+            FUIMgr.OpenPanel<Common_uninstall>();
+            FUIMgr.ReleasePack<Common_uninstall>();
+            FUIMgr.LoadPack<Common_AppCard>();
+            Assert.NotNull(UIPackage.CreateObject("Common", "AppCard"));
+        }
+
+        [Fact]
+        public void AGameRowShowsItsPlayCaption()
+        {
+            FUIMgr.LoadPack<MyPage_Main>();
+            var row = FGUIBehaviour.Allocate<MyPage_Item_App>(UIPackage.CreateObject("MyPage", "Item_App").asCom);
+            row.Init(null);
+            row.RefreshView(new MyPage_AppItemData { AppName = "A" });
+            Assert.Equal(TalriRel.Uitl.Uitl.BtnGetCaption("", 0), row.m_Component.GetChild("BtnPlay").asCom.GetChild("n6").text);
         }
 
         [Fact]

@@ -239,13 +239,14 @@ namespace QFramework
 			if(CurrentTag!=tag)
             {
 				CurrentTag = tag;
-				// Switching tag disposes cards past index 30.
+				// Switching tag disposes cards past index 30 and drops them from the list.
 				if (AppList.Count>30)
                 {
 					for (int i = 30; i < AppList.Count; i++)
 					{
 						AppList[i].Dispose();
 					}
+					AppList.RemoveRange(30, AppList.Count - 30);
                 }
             }
 			isRefreshBanner = false;

@@ -39,6 +39,7 @@ namespace QFramework
             m_Component = null;
             mOnPanelClosed = null;
             mCurMgr.UnRegisterEvents(mEventIds, Process);
+            mEventIds.Clear();
             // When IsRecycled is false the object is released: the manager is dropped and
             // ReleaseData runs. Otherwise the manager is kept for the next use.
             if (!isRecycled)
@@ -77,8 +78,9 @@ namespace QFramework
             });
             SafeObjectPool<T>.Instance.MaxCacheCount = maxCount;
 
-            // UniRx disposes the behaviour when the component's GameObject is destroyed.
-            var.AddTo(var.m_Component.displayObject.gameObject);
+            // UniRx disposes the behaviour when the component's GameObject is destroyed, unless by
+            // then the pool has handed the behaviour on to another component.
+            Disposable.Create(() => { if (var.m_Component == com) var.Dispose(); }).AddTo(com.displayObject.gameObject);
             return var;
         }
         #region 对象池相关

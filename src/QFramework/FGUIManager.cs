@@ -138,12 +138,13 @@ namespace QFramework
             string packName = GetABInfo(FullName).PackName;
             string comName = GetABInfo(FullName).ComName;
             IFUIBehaviour ui = hasUI(FullName, packName, m_data);
+            var ab = new AsynData() { _CreateCallBack = m_ui, _FullName = FullName, _level = m_level, _Data = m_data };
             if (ui != null)
             {
                 m_ui?.InvokeGracefully(ui);
+                return ab;
             }
             UIPackage.CreateObjectAsync(packName, comName, UICreateCallBack<T>);
-            var ab = new AsynData() { _CreateCallBack = m_ui, _FullName = FullName, _level = m_level, _Data = m_data };
             m_CallbackList.Add(new AbName(packName, comName), ab);
             return ab;
         }
@@ -152,12 +153,19 @@ namespace QFramework
             AbName abName=null;
             foreach (var item in m_CallbackList)
             {
-                // Matched on component name and owning package name. Only the last matching key is
-                // removed.
+                // Matched on component name and owning package name; each object serves the first
+                // matching request, and one already open is handed on in place of a second object.
                 if (item.Key.ComName == UI.gameObjectName && item.Key.PackName== UI.packageItem.owner.name)
                 {
                     abName = item.Key;
-                    item.Value._CreateCallBack.InvokeGracefully(CreateUI<T>(UI.asCom, item.Value._FullName, item.Value._level, item.Value._Data));
+                    if (m_OpenGcList.ContainsKey(item.Value._FullName))
+                    {
+                        UI.Dispose();
+                        item.Value._CreateCallBack.InvokeGracefully(m_OpenGcList[item.Value._FullName]);
+                    }
+                    else
+                        item.Value._CreateCallBack.InvokeGracefully(CreateUI<T>(UI.asCom, item.Value._FullName, item.Value._level, item.Value._Data));
+                    break;
                 }
             }
             if (abName != null)
@@ -379,6 +387,7 @@ namespace QFramework
                         if (kv.Value.PackName == name.PackName)
                         {
                             DestroyPanel(kv.Key);
+                            if (kv.Key != FullName) m_HasAddPack.Remove(kv.Key);
                         }
                     }
                     // 3. 释放相关资源

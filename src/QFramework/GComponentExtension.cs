@@ -13,8 +13,8 @@ namespace QFramework
             self.AddChild(thisBehaviour.m_Component);
             TransformExtension.LocalPositionIdentity(thisBehaviour.m_Component.displayObject.gameObject.transform);
             // Drops the layer record, so the manager's reordering no longer moves this view. The
-            // type name is used only when FullName is null, so an empty string goes through as is.
-            FGUIManager.Instance.RemoveUIinLayer(FullName ?? typeof(T).ToString());
+            // type name is used when no FullName is given.
+            FGUIManager.Instance.RemoveUIinLayer(string.IsNullOrEmpty(FullName) ? typeof(T).ToString() : FullName);
         }
 
         public static T Setfooter<T>(this GComponent self,IUIData uIData=null) where T : FGUIBehaviour, new()

@@ -146,8 +146,8 @@ namespace QFramework
                 }
             }
 
-            // Lights the dot for the first visible banner. With zero banners the modulo divides by
-            // zero, and m_Index must have an entry for this index.
+            // Lights the dot for the first visible banner; with zero banners there is none.
+            if (_list.numItems == 0) return;
             int currentFirstIndex = _list.GetFirstChildInView() % _list.numItems;
             ChangeList(currentFirstIndex);
         }

@@ -43,9 +43,7 @@ namespace QFramework {
             AppName.text = data.appName;
             Devoloper.text = data.devoloper;
             GetBtn.text = data.btn_Label;
-            // onClick.Add appends a handler, so calling InitItem twice on the same card opens the
-            // download panel twice per tap.
-            GetBtn.onClick.Add (() => {
+            GetBtn.onClick.Set (() => {
                 Debug.Log ("GetBtn is OnClick");
                 var panel = FUIMgr.OpenPanel<Discovery_AppGet> (FGUILayer.POP);
                 panel.Init (new Discovery_AppGetData () {

@@ -60,9 +60,10 @@ namespace QFramework {
         }
 
         /// <summary>
-        /// index must lie within appRecommends; an empty set or an out-of-range index throws here.
+        /// index must lie within appRecommends; an empty set shows nothing.
         /// </summary>
         private void ShowRecommendsTab(Google.Protobuf.Collections.RepeatedField<global::AppRecommend> appRecommends, int index = 0){
+            if (appRecommends.Count == 0) return;
 
             _firsrtCard.SetRecommend(appRecommends[index].Name);
             // Child 0 is the first card and stays; every later card is returned to the pool before

@@ -30,6 +30,7 @@ MyPage_Btn_Play m_BtnPlay;
 
 MyPage_AppItemData m_Data;
 protected override void InitUI(IUIData uiData = null) {
+m_BtnPlay = BtnPlay.AddCom<MyPage_Btn_Play>(new MyPage_Btn_PlayData());
 
 RefreshView(m_Data);
 }
@@ -47,8 +48,6 @@ RefreshView(m_Data);
 			AppName.text = data.AppName;
 
 			AppSize.text = string.Format("{0} {1}",data.AppSize,data.Developer);
-			// m_BtnPlay is never assigned in this class, so this line needs it set from outside
-			// before the first non-null refresh.
 			m_BtnPlay.Caption = Uitl.BtnGetCaption(data.PackageName,data.AppPrice);
 
 

@@ -97,13 +97,12 @@ protected override void ProcessMsg(int eventId, QMsg msg) {
 }
 
 /// <summary>
-/// An empty reply sets the no-game state and returns even if earlier replies already filled the
-/// list.
+/// An empty reply adds nothing; the no-game state shows only while the list is empty.
 /// </summary>
 void MergeAppCard(Google.Protobuf.Collections.RepeatedField<global::AppCard> appCards)
 {
 	if(appCards.Count == 0){
-		controller_NoGame.selectedIndex = 1;
+		controller_NoGame.selectedIndex = m_AppCards.Count == 0 ? 1 : 0;
 		return;
 	}
 	controller_NoGame.selectedIndex = 0;

@@ -1,4 +1,4 @@
-// Stand-in for UniRx's AddTo: the disposable is disposed when its GameObject is destroyed.
+// Stand-in for UniRx's AddTo and Disposable.Create: the disposable is disposed when its GameObject is destroyed.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -13,6 +13,27 @@ namespace UniRx
             if (trigger == null) trigger = gameObject.AddComponent<ObservableDestroyTrigger>();
             trigger.Disposables.Add(disposable);
             return disposable;
+        }
+    }
+
+    public static class Disposable
+    {
+        // A disposable that runs the action on its first Dispose.
+        public static IDisposable Create(Action disposeAction)
+        {
+            return new ActionDisposable { Action = disposeAction };
+        }
+
+        class ActionDisposable : IDisposable
+        {
+            internal Action Action;
+
+            public void Dispose()
+            {
+                var action = Action;
+                Action = null;
+                action?.Invoke();
+            }
         }
     }
 
