@@ -3,8 +3,10 @@ using System.IO;
 using System.Net.Http;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using FairyGUI;
 using Google.Protobuf.Collections;
 using QFramework;
+using TalriRel.PictureLoad;
 using TalriRel.Proxy;
 using TalriRel.Proxy.Discovery;
 using TalriRel.Proxy.Version;
@@ -128,6 +130,31 @@ namespace Tests
             proxy.GetPageAppInfo("5", 33, x => apps = x);
             Engine.Pump(() => apps != null);
             Assert.Equal(23, apps.Count);
+        }
+
+        [Fact]
+        public void TheLastAskedPictureWinsAndAUsersOwnUnreadableFileIsKept()
+        {
+            var pictures = QMonoSingleton<LoadPictures>.Instance;
+            var loader = new GLoader();
+            // A 6x6 picture already in the disk cache loads before a 4x4 one still to download.
+            string cached = Engine.Server.BaseUrl + "img/cached.png?" + Guid.NewGuid();
+            var png = new byte[24];
+            png[0] = 0x89; png[1] = (byte)'P'; png[2] = (byte)'N'; png[3] = (byte)'G'; png[19] = png[23] = 6;
+            File.WriteAllBytes(UnityEngine.Application.persistentDataPath + "/PicturesCache/" + cached.GetHashCode(), png);
+            bool shown = false;
+            pictures.SetPictures(Engine.Server.BaseUrl + "img/new.png?" + Guid.NewGuid(), loader);
+            pictures.SetPictures(cached, loader, () => shown = true);
+            int frames = 0;
+            Engine.Pump(() => shown && ++frames > 5);
+            Assert.Equal(6, loader.texture.nativeTexture.width);
+            string own = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            File.WriteAllText(own, "not a picture");
+            shown = false;
+            pictures.SetLocalPicture(own, loader, () => shown = true);
+            Engine.Pump(() => shown);
+            Assert.True(File.Exists(own));
+            File.Delete(own);
         }
 
         [Fact]

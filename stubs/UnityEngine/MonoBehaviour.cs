@@ -24,6 +24,11 @@ namespace UnityEngine
         {
         }
 
+        public void StopCoroutine(Coroutine routine)
+        {
+            Coroutines.Remove(routine);
+        }
+
         internal void StepCoroutines()
         {
             foreach (var co in Coroutines.ToArray())

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, IDisposable
     {
         static readonly HttpClient s_Client = new HttpClient();
         bool m_Done;
@@ -62,6 +62,10 @@ namespace UnityEngine
                 tex.LoadImage(bytes);
                 return tex;
             }
+        }
+
+        public void Dispose()
+        {
         }
 
         public override bool keepWaiting

@@ -16,6 +16,8 @@ namespace TalriRel.PictureLoad
         string picturePath;
         //弱引用存储Texture
         public Dictionary<string, WeakReference> textureCache = new Dictionary<string, WeakReference>();
+        // The load running for each loader, stopped when a newer picture is asked for it.
+        Dictionary<FairyGUI.GObject, Coroutine> loadingCoroutines = new Dictionary<FairyGUI.GObject, Coroutine>();
 
         private void Awake()
         {
@@ -56,17 +58,17 @@ namespace TalriRel.PictureLoad
             if (!File.Exists(localPath))
             {
                 //file not exit download it
-                StopCoroutine("DownLoadPicture");
+                StopLoading(gObj);
                 // The download passes gObj.asLoader, so gObj must not be null here even though the
                 // check above only logs.
-                StartCoroutine(DownLoadPicture(url, gObj.asLoader, callback, needCache));
+                loadingCoroutines[gObj] = StartCoroutine(DownLoadPicture(url, gObj.asLoader, callback, needCache));
             }
             else
             {
-                // StopCoroutine by name does not stop coroutines started from an IEnumerator, so
-                // earlier loads may still run and the last to finish sets the texture.
-                StopCoroutine("LoadLocalPicture");
-                StartCoroutine(LoadLocalPicture(localPath, gObj, callback, needCache));
+                // An earlier load for this loader is stopped, so it cannot replace this picture
+                // when it finishes later.
+                StopLoading(gObj);
+                loadingCoroutines[gObj] = StartCoroutine(LoadLocalPicture(localPath, gObj, callback, needCache));
 
             }
 
@@ -100,8 +102,17 @@ namespace TalriRel.PictureLoad
                 return;
             }
 
-            StopCoroutine("LoadLocalPicture");
-            StartCoroutine(LoadLocalPicture(filePath, gObj, callback, true));
+            StopLoading(gObj);
+            loadingCoroutines[gObj] = StartCoroutine(LoadLocalPicture(filePath, gObj, callback, true));
+        }
+
+        void StopLoading(FairyGUI.GObject gObj)
+        {
+            Coroutine running;
+            if (loadingCoroutines.TryGetValue(gObj, out running))
+            {
+                StopCoroutine(running);
+            }
         }
         //判断缓存里有没有，有的话返回缓存里的                        
         bool GetFromCache(string localPath, FairyGUI.GObject gObj)
@@ -125,6 +136,7 @@ namespace TalriRel.PictureLoad
                     {
                         Log.I("Texture不存在");
                     }
+                    StopLoading(gObj);
                     // A new NTexture wrapper is made on each hit; the underlying Texture2D is
                     // shared.
                     gObj.asLoader.texture = new FairyGUI.NTexture(tex);
@@ -164,6 +176,7 @@ namespace TalriRel.PictureLoad
             if (www.error != null) //下载出错
             {
                 Debug.LogErrorFormat("[DownLoadPicture] url:{1} www.error {0}", www.error, www.url);
+                www.Dispose();
                 if (callback != null)
                 {
                     callback();
@@ -175,6 +188,7 @@ namespace TalriRel.PictureLoad
             Texture2D pictureTexture = www.texture;
             if (!IsValid(pictureTexture))
             {
+                www.Dispose();
                 if (callback != null)
                 {
                     callback();
@@ -200,6 +214,7 @@ namespace TalriRel.PictureLoad
             // Bytes are written only after a valid texture, so a failed download leaves no file
             // and the next call downloads again.
             File.WriteAllBytes(picturePath + fileName, dataByte);
+            www.Dispose();
         }
 
         IEnumerator LoadLocalPicture(string filePath, FairyGUI.GObject gObj, Action callback = null, bool needCache = true)
@@ -232,6 +247,7 @@ namespace TalriRel.PictureLoad
                     }
                 }
             }
+            www.Dispose();
             // The callback runs on success and failure alike; callers cannot tell which from the
             // callback.
             if (callback != null)
@@ -301,7 +317,8 @@ namespace TalriRel.PictureLoad
         void DeleteFile(string filePath)
         {
             FileInfo file = new FileInfo(filePath);
-            if (file.Exists)
+            // Only copies in the cache folder are deleted; a user's own file is kept.
+            if (file.Exists && filePath.StartsWith(picturePath))
             {
                 Debug.LogWarningFormat("[DeleteFile] delete this file :{0}", filePath);
                 file.Delete();
