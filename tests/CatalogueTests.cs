@@ -111,6 +111,7 @@ namespace Tests
             proxy.GetPageAppInfo("5", 3, x => apps = x);
             Engine.Pump(() => apps != null);
             Assert.Equal(10, apps.Count);
+            Assert.True(proxy.HasMoreAppInfo("5"));
             var first = apps;
             apps = null;
             proxy.GetPageAppInfo("5", 20, x => apps = x);
@@ -130,6 +131,7 @@ namespace Tests
             proxy.GetPageAppInfo("5", 33, x => apps = x);
             Engine.Pump(() => apps != null);
             Assert.Equal(23, apps.Count);
+            Assert.False(proxy.HasMoreAppInfo("5"));
         }
 
         [Fact]

@@ -121,7 +121,7 @@ namespace TalriRel.Proxy.Discovery
                         {
                             // A reply shorter than PageSize means the end was reached; 10 asked
                             // and 7 returned gives false.
-                            mMoreAppInfo[getPageAppsRes.CatId] = getPageAppsRes.PageSize > getPageAppsRes.Apps.Count;
+                            mMoreAppInfo[getPageAppsRes.CatId] = getPageAppsRes.PageSize <= getPageAppsRes.Apps.Count;
 
                             if (TranslateData.ContainsKey(getPageAppsRes.CatId))
                             {
