@@ -9,6 +9,8 @@ using QFramework;
 using TalriRel.PictureLoad;
 using TalriRel.Proxy;
 using TalriRel.Proxy.Discovery;
+using TalriRel.Proxy.Home;
+using TalriRel.Proxy.Setting;
 using TalriRel.Proxy.Version;
 using Xunit;
 
@@ -132,6 +134,29 @@ namespace Tests
             Engine.Pump(() => apps != null);
             Assert.Equal(23, apps.Count);
             Assert.False(proxy.HasMoreAppInfo("5"));
+        }
+
+        [Fact]
+        public void RepliesToCallsBeforeTheFirstReplyHoldEachItemOnceAndFaqAnswersTheAskedType()
+        {
+            var banners = new BannerInfo();
+            var recommends = new AppRecommends();
+            var fqa = new FQA();
+            foreach (var proxy in new Proxy[] { banners, recommends, fqa }) proxy.OnRegister();
+            int replies = 0;
+            RepeatedField<FqaInfo> faqs = null;
+            banners.GetBanner(x => replies++);
+            banners.GetBanner(x => replies++);
+            recommends.GetAppRecommends(x => replies++);
+            recommends.GetAppRecommends(x => replies++);
+            fqa.GetFAQInfo(3, x => faqs = x);
+            Engine.Pump(() => replies == 4 && faqs != null);
+            Assert.Equal(3, ((RepeatedField<Banner>)banners.Data).Count);
+            Assert.Equal(2, ((RepeatedField<AppRecommend>)recommends.Data).Count);
+            faqs = null;
+            fqa.GetFAQInfo(1, x => faqs = x);
+            Engine.Pump(() => faqs != null);
+            Assert.Equal("101", Assert.Single(faqs).Id);
         }
 
         [Fact]

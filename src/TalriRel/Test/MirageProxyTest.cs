@@ -143,8 +143,8 @@ namespace TalriRel.Test
         /// </summary>
         public void OnFQA()
         {
-            // Asks for FAQ type 3. Because FQA keeps its first list, a second call returns the
-            // cached list even for another type.
+            // Asks for FAQ type 3. FQA keeps the last type's list, so a second call returns it
+            // from memory.
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Setting.FQA.Name);
 
             ((proxy as Proxy.Setting.IFQA)).GetFAQInfo((3), (fqaInfos) =>

@@ -84,6 +84,7 @@ namespace TalriRel.Proxy.Discovery
                             Data = new RepeatedField<AppCategory>();
                         }
 
+                        (Data as RepeatedField<AppCategory>).Clear();
                         (Data as RepeatedField<AppCategory>).AddRange(res.Categorys);
 
                         // The raw Base64 text is cached, not the parsed list, so a later session

@@ -42,7 +42,7 @@ namespace TalriRel.Proxy.Home
         }
         
         /// <summary>
-        /// Appends the server list to Data, caches the raw reply text, then updates the view;
+        /// Puts the server list in Data, caches the raw reply text, then updates the view;
         /// nothing reaches the view on failure.
         /// </summary>
         protected void RequestAppCategorys(Action<RepeatedField<AppRecommend>> updateView)
@@ -63,6 +63,7 @@ namespace TalriRel.Proxy.Home
                             Data = new RepeatedField<AppRecommend>();
                         }
                         
+                        (Data as RepeatedField<AppRecommend>).Clear();
                         (Data as RepeatedField<AppRecommend>).AddRange(getHomeRecommendsRes.Recommends);
                         // The cached text is the raw reply, not the list built in memory.
                         QFramework.QSingleton<DataCachePool>.Instance.AddOrUpdateData(ProxyName, response.Text);

@@ -54,7 +54,7 @@ namespace TalriRel.Proxy.Home
         }
 
         /// <summary>
-        /// Appends banners to Data and caches the raw reply; the view is only updated when Code is
+        /// Puts the banners in Data and caches the raw reply; the view is only updated when Code is
         /// 0.
         /// </summary>
         protected void RequestAppCategorys(Action<RepeatedField<Banner>> updateView)
@@ -67,6 +67,7 @@ namespace TalriRel.Proxy.Home
                     
                     if (getHomeBannersRes.Code == 0)
                     {
+                        (Data as RepeatedField<Banner>).Clear();
                         (Data as RepeatedField<Banner>).AddRange(getHomeBannersRes.Banners);
                         QFramework.QSingleton<DataCachePool>.Instance.AddOrUpdateData(ProxyName, response.Text);
                         updateView(Data as RepeatedField<Banner>);

@@ -16,6 +16,9 @@ namespace TalriRel.Proxy.Setting
 	{
 		public const string Name = "Setting.FQA";
 
+		// The FAQ type whose entries Data holds.
+		private int m_FqaType;
+
 		public FQA()
 			: base(FQA.Name)
 		{
@@ -44,9 +47,8 @@ namespace TalriRel.Proxy.Setting
                 return;
             }
             
-            // A non-empty list is returned as it is, whatever fqaType is asked for, so the first
-            // type loaded is the one every later call sees.
-            if ((Data as RepeatedField<FqaInfo>).Count > 0)
+            // A non-empty list of the same type is returned as it is.
+            if ((Data as RepeatedField<FqaInfo>).Count > 0 && m_FqaType == fqaType)
             {
                 updateView(Data as RepeatedField<FqaInfo>);
                 return;
@@ -55,10 +57,10 @@ namespace TalriRel.Proxy.Setting
             // 3.
             if (QSingleton<TalriRel.Proxy.DataCachePool>.Instance.HasDataCache(string.Format("{0}_{1}", ProxyName, fqaType)))
             {
-                // This replaces Data with the cached list instead of appending to it as the
-                // network path does.
+                // This replaces Data with the cached list, as the network path does.
                 Data = FromProtoBuff<GetFqaRes>(GetFqaRes.Parser, QSingleton<TalriRel.Proxy.DataCachePool>.Instance.DataCache(string.Format("{0}_{1}", ProxyName, fqaType)))
                     .Fqas;
+                m_FqaType = fqaType;
 
                 // The ref count is raised under ProxyName alone, not under the typed key that was
                 // read.
@@ -87,7 +89,8 @@ namespace TalriRel.Proxy.Setting
                     GetFqaRes sdkResRes = FromProtoBuff<GetFqaRes>(GetFqaRes.Parser, response.Text);
                     if (sdkResRes.Code == 0)
                     {
-                        (Data as RepeatedField<FqaInfo>).AddRange(sdkResRes.Fqas);
+                        Data = sdkResRes.Fqas;
+                        m_FqaType = fqaType;
                         // The cache is written only after Code is 0, so error replies are never
                         // cached.
                         QSingleton<TalriRel.Proxy.DataCachePool>.Instance.AddOrUpdateData(string.Format("{0}_{1}", ProxyName, fqaType), response.Text);
