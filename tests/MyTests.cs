@@ -1,6 +1,9 @@
+using EvteRio;
 using FairyGUI;
 using Google.Protobuf.Collections;
 using QFramework;
+using TalriRel.Proxy;
+using TalriRel.Proxy.My;
 using Xunit;
 
 namespace Tests
@@ -125,6 +128,25 @@ namespace Tests
             Assert.Equal("C", list.GetChildAt(2).asCom.GetChild("text_AppName").text);
             Assert.Equal(1, view.GetController("NoGame").selectedIndex);
             FUIMgr.DestroyPanle<MyPage_Main>();
+        }
+
+        [Fact]
+        public void ASignedInUserGetsTheirOwnGames()
+        {
+            var login = new TalriRel.Proxy.Account.Login { Data = new MirageLoginResponse { errcode = "0", accountInfo = new AccountInfo { userId = "13900003333" } } };
+            QSingleton<ModelProxyManager>.Instance.RegisterProxy(login);
+            bool added = false;
+            TalriRel.Protocol.MirageProtoRequest.RequestAddMyGames("13900003333", "25", 1, x => added = true);
+            Engine.Pump(() => added);
+            var games = new MyGames();
+            games.OnRegister();
+            RepeatedField<AppCard> apps = null;
+            int replies = 0;
+            games.RequestMyGames(x => { apps = x; replies++; });
+            games.RequestMyGames(x => { apps = x; replies++; });
+            Engine.Pump(() => replies == 2);
+            QSingleton<ModelProxyManager>.Instance.RemoveProxy(TalriRel.Proxy.Account.Login.Name);
+            Assert.Equal("Prism Tiles", Assert.Single(apps).AppName);
         }
     }
 }

@@ -61,12 +61,14 @@ namespace TalriRel.Proxy.My
         }
         
         /// <summary>
-        /// Public so callers can fetch directly; each success appends to Data, so calling it again
-        /// with data held repeats entries.
+        /// Public so callers can fetch directly; each success replaces the list in Data.
         /// </summary>
         public void RequestMyGames(Action<RepeatedField<AppCard>> updateView)
         {
-            MirageProtoRequest.RequestMyGames("10000000001", response =>
+            // The signed-in user's games; with nobody signed in, those of the built-in user.
+            IProxy login = QFramework.QSingleton<ModelProxyManager>.Instance.RetrieveProxy(Account.Login.Name);
+            string userId = login != null && (login as Account.Login).IsLogon ? (login as Account.Login).GetUserInfo().userId : "10000000001";
+            MirageProtoRequest.RequestMyGames(userId, response =>
             {
                 if (response.IsSucess)
                 {
@@ -76,8 +78,9 @@ namespace TalriRel.Proxy.My
                     if (getMyGamesRes.Code == 0)
                     {
                         
+                        (Data as RepeatedField<AppCard>).Clear();
                         (Data as RepeatedField<AppCard>).AddRange(getMyGamesRes.Apps);
-                        // Only the latest raw reply is cached, not the merged list in memory.
+                        // The latest raw reply is cached.
                         QFramework.QSingleton<DataCachePool>.Instance.AddOrUpdateData(ProxyName, response.Text);
                         updateView(Data as RepeatedField<AppCard>);
                         
