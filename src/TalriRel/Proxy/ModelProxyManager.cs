@@ -31,9 +31,8 @@ namespace TalriRel.Proxy
             {
                 return;
             }
-            // OnRemove runs, but the entry stays in the map, so HasProxy and RetrieveProxy still
-            // find it.
             m_ProxyMap[proxyName].OnRemove();
+            m_ProxyMap.Remove(proxyName);
         }
         
         public virtual bool HasProxy(string proxyName)
@@ -75,8 +74,8 @@ namespace TalriRel.Proxy
             // The model is unhooked from events before OnRemove removes its proxies.
             AppEventCenter.Instance.UnregisterModelEventCenter(m_ModelProxyMap[name]);
 
-            // The model entry is kept in the map after removal, so HasModelProxy stays true.
             m_ModelProxyMap[name].OnRemove();
+            m_ModelProxyMap.Remove(name);
         }
 
         //判断是否注册过ModelProxy
