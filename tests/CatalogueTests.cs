@@ -3,10 +3,14 @@ using System.IO;
 using System.Net.Http;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using FairyGUI;
 using Google.Protobuf.Collections;
 using QFramework;
+using TalriRel.PictureLoad;
 using TalriRel.Proxy;
 using TalriRel.Proxy.Discovery;
+using TalriRel.Proxy.Home;
+using TalriRel.Proxy.Setting;
 using TalriRel.Proxy.Version;
 using Xunit;
 
@@ -109,6 +113,7 @@ namespace Tests
             proxy.GetPageAppInfo("5", 3, x => apps = x);
             Engine.Pump(() => apps != null);
             Assert.Equal(10, apps.Count);
+            Assert.True(proxy.HasMoreAppInfo("5"));
             var first = apps;
             apps = null;
             proxy.GetPageAppInfo("5", 20, x => apps = x);
@@ -128,6 +133,55 @@ namespace Tests
             proxy.GetPageAppInfo("5", 33, x => apps = x);
             Engine.Pump(() => apps != null);
             Assert.Equal(23, apps.Count);
+            Assert.False(proxy.HasMoreAppInfo("5"));
+        }
+
+        [Fact]
+        public void RepliesToCallsBeforeTheFirstReplyHoldEachItemOnceAndFaqAnswersTheAskedType()
+        {
+            var banners = new BannerInfo();
+            var recommends = new AppRecommends();
+            var fqa = new FQA();
+            foreach (var proxy in new Proxy[] { banners, recommends, fqa }) proxy.OnRegister();
+            int replies = 0;
+            RepeatedField<FqaInfo> faqs = null;
+            banners.GetBanner(x => replies++);
+            banners.GetBanner(x => replies++);
+            recommends.GetAppRecommends(x => replies++);
+            recommends.GetAppRecommends(x => replies++);
+            fqa.GetFAQInfo(3, x => faqs = x);
+            Engine.Pump(() => replies == 4 && faqs != null);
+            Assert.Equal(3, ((RepeatedField<Banner>)banners.Data).Count);
+            Assert.Equal(2, ((RepeatedField<AppRecommend>)recommends.Data).Count);
+            faqs = null;
+            fqa.GetFAQInfo(1, x => faqs = x);
+            Engine.Pump(() => faqs != null);
+            Assert.Equal("101", Assert.Single(faqs).Id);
+        }
+
+        [Fact]
+        public void TheLastAskedPictureWinsAndAUsersOwnUnreadableFileIsKept()
+        {
+            var pictures = QMonoSingleton<LoadPictures>.Instance;
+            var loader = new GLoader();
+            // A 6x6 picture already in the disk cache loads before a 4x4 one still to download.
+            string cached = Engine.Server.BaseUrl + "img/cached.png?" + Guid.NewGuid();
+            var png = new byte[24];
+            png[0] = 0x89; png[1] = (byte)'P'; png[2] = (byte)'N'; png[3] = (byte)'G'; png[19] = png[23] = 6;
+            File.WriteAllBytes(UnityEngine.Application.persistentDataPath + "/PicturesCache/" + cached.GetHashCode(), png);
+            bool shown = false;
+            pictures.SetPictures(Engine.Server.BaseUrl + "img/new.png?" + Guid.NewGuid(), loader);
+            pictures.SetPictures(cached, loader, () => shown = true);
+            int frames = 0;
+            Engine.Pump(() => shown && ++frames > 5);
+            Assert.Equal(6, loader.texture.nativeTexture.width);
+            string own = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            File.WriteAllText(own, "not a picture");
+            shown = false;
+            pictures.SetLocalPicture(own, loader, () => shown = true);
+            Engine.Pump(() => shown);
+            Assert.True(File.Exists(own));
+            File.Delete(own);
         }
 
         [Fact]
