@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using QFramework;
+using TalriRel.Proxy;
+using TalriRel.Proxy.Account;
 using Xunit;
 
 namespace Tests
@@ -136,6 +139,28 @@ namespace Tests
         {
             var rules = (TextCondition)typeof(RegistrEndLogin).GetField("passworkCondition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new RegistrEndLogin(null));
             Assert.Equal(message, rules.Comparison(password));
+        }
+
+        // A service that finds the number new and then refuses to send it a code.
+        class Refusing : Proxy, IRegisterMobile
+        {
+            public Refusing() : base(RegisterMobile.Name) { }
+            public void ExistUserId(string userId, Action<string, string> response) { response(EvteRio.ErrorCode.USER_NAME_NOT_EXIST, ""); }
+            public void SendVerifyCode(string userId, string verifyImageCode, Action<string, string> response) { response("USS-0104", ""); }
+            public void Register(string userId, string password, string verifyCode, Action<string, string> response) { }
+        }
+
+        [Fact]
+        public void SignUpResendComesBackWhenNoCodeIsSent()
+        {
+            ResMgr.Init();
+            ModelProxyManager.Instance.RegisterProxy(new Refusing());
+            var view = FUIMgr.OpenPanel<SignUp_Main>().m_Component;
+            view.GetChild("text_InputPhone").text = "13900003333";
+            view.GetController("c1").selectedIndex = 1;
+            Assert.True(view.GetChild("btn_SendVerification").enabled);
+            FUIMgr.DestroyPanle<SignUp_Main>();
+            ModelProxyManager.Instance.RegisterProxy(new RegisterMobile());
         }
 
         [Fact]

@@ -216,7 +216,7 @@ namespace QFramework
 		}
 		/// <summary>
 		/// Sends the code. On "0" it shows page 1 and starts a one-per-second countdown on the
-		/// resend button; other codes change nothing here.
+		/// resend button; other codes enable the resend button again.
 		/// </summary>
 		private void RegiterAccount()
 		{
@@ -244,6 +244,9 @@ namespace QFramework
 							btn_SendVerification.asButton.title = "重新发送";
 							btn_SendVerification.enabled = true;
 						});
+						break;
+					default:
+						btn_SendVerification.enabled = true; // no code was sent, so no countdown runs to enable it again
 						break;
 				}
 			});
