@@ -57,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HiddenTogglesThePasswordAndClearLeavesASpace()
+        public void HiddenTogglesThePasswordAndClearEmptiesTheAccount()
         {
             using (var run = new Run())
             {
@@ -65,7 +65,7 @@ namespace Tests
                     "tap Main/btn_Hidden", "tap Main/btn_Clear", "show", "tap Main/btn_back", "show"));
                 Assert.Contains("Main/text_Password GTextInput text=\"pw\"\n", shows[0]);
                 Assert.Contains("Main/text_Password GTextInput text=\"pw\" password\n", shows[1]);
-                Assert.Contains("Main/text_Account GTextInput text=\" \"\n", shows[1]);
+                Assert.Contains("Main/text_Account GTextInput\n", shows[1]);
                 Assert.Contains(Home, shows[2]);
             }
         }
@@ -88,12 +88,13 @@ namespace Tests
                 Assert.Contains(Toast + "\"密码长度不能小于8\"", shows[3]);
                 Assert.Contains(Toast + "\"校验码错误或失效。\"", shows[4]);
                 Assert.Contains(Home, shows[5]);
-                shows = Run.Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 0.3",
-                    "tap Main/btn_back", "show", "tap Main/btn_back", "show", "type Main/text_Account " + Phone, "type Main/text_Password newpass12",
-                    "tap Main/btn_Login", "wait 0.5", "show"));
-                Assert.Contains("Main GComponent c1=1", shows[0]);
-                Assert.Contains("Main GComponent c1=0", shows[1]);
-                Assert.Contains(Home, shows[2]);
+                shows = Run.Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 60",
+                    "tap Main/btn_SendVerification", "wait 1.1", "show", "tap Main/btn_back", "show", "tap Main/btn_back", "show",
+                    "type Main/text_Account " + Phone, "type Main/text_Password newpass12", "tap Main/btn_Login", "wait 0.5", "show"));
+                Assert.Contains("Main/btn_SendVerification GButton title=\"重新发送58S\" disabled", shows[0]);
+                Assert.Contains("Main GComponent c1=1", shows[1]);
+                Assert.Contains("Main GComponent c1=0", shows[2]);
+                Assert.Contains(Home, shows[3]);
             }
         }
 

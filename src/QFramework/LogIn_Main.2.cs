@@ -113,6 +113,7 @@ namespace QFramework {
             btn_SendVerification.onClick.Add(()=>{
                 //请求验证码
                 this.StateMachineEvent("SendVerify",text_InputPhone.text);
+                RegiterAccount();
             });
 
             btn_Forgetclear.onClick.Add(()=>{
@@ -139,8 +140,7 @@ namespace QFramework {
             });
 
             btn_Clear.onClick.Add(()=>{
-                // This sets a single space, not empty, so the field passes the emptiness check.
-                text_Account.text = " ";
+                text_Account.text = string.Empty;
             });
             btn_Reset.onClick.Add(()=>{
                 this.StateMachineEvent("CPasswordLogin",text_InputPhone.text,text_ResetInputVerifyCode.text,text_ResetInputPassword.text);
