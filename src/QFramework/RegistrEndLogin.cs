@@ -39,7 +39,7 @@ namespace QFramework
                     {
                         isEnglish = true;       //判断是否包含大写英文字母
                     }
-                    if (numItem >= 90 && numItem <= 122 && !isEnglish)
+                    if (numItem >= 97 && numItem <= 122 && !isEnglish)
                     {
                         isEnglish = true;       //判断是否包含小写英文字母
                     }
@@ -47,8 +47,8 @@ namespace QFramework
                     {
                         isNumber = true;        //判断是否包含数字
                     }
-                    // Anything between '9' and 'A', or below '0', counts as a special character.
-                    if (((numItem < 65) && (numItem > 57)) || ((numItem < 48) && !singeSymbol))
+                    // Anything between '9' and 'A', between 'Z' and 'a', above 'z', or below '0', counts as a special character.
+                    if (((numItem < 65) && (numItem > 57)) || ((numItem < 97) && (numItem > 90)) || (numItem > 122) || ((numItem < 48) && !singeSymbol))
                     {
                         singeSymbol = true;     //判断是否包对特殊字符
                     }
@@ -104,7 +104,6 @@ namespace QFramework
                     }
                     catch (System.Exception)
                     {
-                        parent.SetState(LoginInCtr.Transtion.succeed);
                         FUIMgr.OpenPanel<Common_ComVerify>(0, new Common_ComVerifyData() { text = "测试环境，无法登录" });
                     }
 
