@@ -140,7 +140,7 @@ namespace QFramework
 						}
 					}
 					//小写字母
-					if (v_ascii >= 90 && v_ascii <= 122)
+					if (v_ascii >= 97 && v_ascii <= 122)
 					{
 						if (!v_Alphabet)
 						{
@@ -157,7 +157,7 @@ namespace QFramework
 					}
 					//特殊符号
 					//除去数字、大小写字母、小于ASCII48的数字
-					if ((v_ascii < 65 && v_ascii > 57) || ((v_ascii < 48 && !v_Other)))
+					if ((v_ascii < 65 && v_ascii > 57) || (v_ascii < 97 && v_ascii > 90) || v_ascii > 122 || ((v_ascii < 48 && !v_Other)))
 					{
 						//表示还未满足条件
 						//输入的内容中有字符
