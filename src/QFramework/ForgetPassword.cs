@@ -48,9 +48,9 @@ public class ForgetPassword : State
                 } 
             });
         }
-        catch (Exception)
+        catch (Exception e)
         {
-            
+            Debug.LogError(e);
         }
     }
 
