@@ -1,8 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using QFramework;
+using TalriRel.Proxy;
+using TalriRel.Proxy.Account;
 using Xunit;
 
 namespace Tests
@@ -54,7 +57,7 @@ namespace Tests
         }
 
         [Fact]
-        public void HiddenTogglesThePasswordAndClearLeavesASpace()
+        public void HiddenTogglesThePasswordAndClearEmptiesTheAccount()
         {
             using (var run = new Run())
             {
@@ -62,7 +65,7 @@ namespace Tests
                     "tap Main/btn_Hidden", "tap Main/btn_Clear", "show", "tap Main/btn_back", "show"));
                 Assert.Contains("Main/text_Password GTextInput text=\"pw\"\n", shows[0]);
                 Assert.Contains("Main/text_Password GTextInput text=\"pw\" password\n", shows[1]);
-                Assert.Contains("Main/text_Account GTextInput text=\" \"\n", shows[1]);
+                Assert.Contains("Main/text_Account GTextInput\n", shows[1]);
                 Assert.Contains(Home, shows[2]);
             }
         }
@@ -85,12 +88,13 @@ namespace Tests
                 Assert.Contains(Toast + "\"密码长度不能小于8\"", shows[3]);
                 Assert.Contains(Toast + "\"校验码错误或失效。\"", shows[4]);
                 Assert.Contains(Home, shows[5]);
-                shows = Run.Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 0.3",
-                    "tap Main/btn_back", "show", "tap Main/btn_back", "show", "type Main/text_Account " + Phone, "type Main/text_Password newpass12",
-                    "tap Main/btn_Login", "wait 0.5", "show"));
-                Assert.Contains("Main GComponent c1=1", shows[0]);
-                Assert.Contains("Main GComponent c1=0", shows[1]);
-                Assert.Contains(Home, shows[2]);
+                shows = Run.Shows(SignIn(run, "tap Main/btn_Forget", "type Main/text_InputPhone " + Phone, "tap Main/btn_GetVerifyCode", "wait 60",
+                    "tap Main/btn_SendVerification", "wait 1.1", "show", "tap Main/btn_back", "show", "tap Main/btn_back", "show",
+                    "type Main/text_Account " + Phone, "type Main/text_Password newpass12", "tap Main/btn_Login", "wait 0.5", "show"));
+                Assert.Contains("Main/btn_SendVerification GButton title=\"重新发送58S\" disabled", shows[0]);
+                Assert.Contains("Main GComponent c1=1", shows[1]);
+                Assert.Contains("Main GComponent c1=0", shows[2]);
+                Assert.Contains(Home, shows[3]);
             }
         }
 
@@ -136,6 +140,28 @@ namespace Tests
         {
             var rules = (TextCondition)typeof(RegistrEndLogin).GetField("passworkCondition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new RegistrEndLogin(null));
             Assert.Equal(message, rules.Comparison(password));
+        }
+
+        // A service that finds the number new and then refuses to send it a code.
+        class Refusing : Proxy, IRegisterMobile
+        {
+            public Refusing() : base(RegisterMobile.Name) { }
+            public void ExistUserId(string userId, Action<string, string> response) { response(EvteRio.ErrorCode.USER_NAME_NOT_EXIST, ""); }
+            public void SendVerifyCode(string userId, string verifyImageCode, Action<string, string> response) { response("USS-0104", ""); }
+            public void Register(string userId, string password, string verifyCode, Action<string, string> response) { }
+        }
+
+        [Fact]
+        public void SignUpResendComesBackWhenNoCodeIsSent()
+        {
+            ResMgr.Init();
+            ModelProxyManager.Instance.RegisterProxy(new Refusing());
+            var view = FUIMgr.OpenPanel<SignUp_Main>().m_Component;
+            view.GetChild("text_InputPhone").text = "13900003333";
+            view.GetController("c1").selectedIndex = 1;
+            Assert.True(view.GetChild("btn_SendVerification").enabled);
+            FUIMgr.DestroyPanle<SignUp_Main>();
+            ModelProxyManager.Instance.RegisterProxy(new RegisterMobile());
         }
 
         [Fact]
