@@ -25,15 +25,15 @@ namespace EvteRio {
         /// <summary>
         /// 检查手机是否已经注册
         /// </summary>
-        public void IsMobileRegistered(string number, Action<USSResponse> ussResponse) {
-            EvritraService.GetIsExistBtName(TypeMobile, number, response => { ussResponse.Invoke(response); });
+        public void IsMobileRegistered(string number, Action<USSResponse> onResponse) {
+            EvritraService.GetIsExistBtName(TypeMobile, number, response => { onResponse.Invoke(response); });
         }
 
         /// <summary>
         ///  检查邮箱是否已经注册
         /// </summary>
-        public void IsEmailRegistered(string email, Action<USSResponse> ussResponse) {
-            EvritraService.GetIsExistBtName(TypeEmail, email, response => { ussResponse.Invoke(response); });
+        public void IsEmailRegistered(string email, Action<USSResponse> onResponse) {
+            EvritraService.GetIsExistBtName(TypeEmail, email, response => { onResponse.Invoke(response); });
         }
 
         /// <summary>
@@ -137,8 +137,8 @@ namespace EvteRio {
         /// <summary>
         /// 邮箱注册
         /// </summary>
-        public void RegisterEmail(string email, string password, string mobileVerifyCode, Action<USSResponse> onResponse) {
-            EvritraService.RegLogin(TypeEmail, email, mobileVerifyCode, password, onResponse);
+        public void RegisterEmail(string email, string password, string emailVerifyCode, Action<USSResponse> onResponse) {
+            EvritraService.RegLogin(TypeEmail, email, emailVerifyCode, password, onResponse);
         }
 
         /// <summary>
