@@ -62,8 +62,7 @@ namespace EvteRio {
         /// <param name="verifyImageCode">图片验证码</param>
         public void SendMobileVerifyCode(VerifyType verifyType, string mobile, string verifyImageCode,
             Action<USSResponse> onResponse) {
-            // Passes the literal "msisdn", which must stay equal to TypeMobile.
-            EvritraService.SendSmsCode((int) verifyType, "msisdn", mobile, verifyImageCode,
+            EvritraService.SendSmsCode((int) verifyType, TypeMobile, mobile, verifyImageCode,
                 response => { onResponse.Invoke(response); });
         }
 
@@ -77,7 +76,7 @@ namespace EvteRio {
             Action<USSResponse> onResponse) {
             // Reuses the SMS-code call with type "email"; the service sends a mail code for that
             // type.
-            EvritraService.SendSmsCode((int) verifyType, "email", email, verifyImageCode,
+            EvritraService.SendSmsCode((int) verifyType, TypeEmail, email, verifyImageCode,
                 response => { onResponse.Invoke(response); });
         }
 
