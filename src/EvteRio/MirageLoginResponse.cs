@@ -20,7 +20,7 @@ namespace EvteRio {
 
         public bool IsSuccess {
             get {
-                return errcode.Equals("0");
+                return errcode.Equals(ErrorCode.SUCCESS);
             }
         }
 

@@ -12,7 +12,7 @@ namespace EvteRio {
 
         public USSResponse(HTTPResponse httpResponse) : base(httpResponse) {
             if (httpCode == 200) {
-                errorCode = "0";
+                errorCode = ErrorCode.SUCCESS;
                 errorMessage = ErrorCode.ExplainCode(errorCode);
             }
             else if (httpCode / 100 == 4) {
