@@ -102,8 +102,7 @@ namespace EvteRio {
             if (code == null || code.Equals(string.Empty) || !mErrorExplain.ContainsKey(code)) {
                 return string.Empty;
             }
-            var codeExplain = mErrorExplain[code];
-            return codeExplain ?? string.Empty;
+            return mErrorExplain[code] ?? string.Empty;
         }
     }
 }

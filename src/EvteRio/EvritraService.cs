@@ -146,7 +146,6 @@ namespace EvteRio {
         }
 
         public static void GetByCredential(string tgt, Action<USSResponse> onResponse) {
-            string path = ApiGetByCredential;
 
             var fields = new FieldsBuilder()
                 .Add("source", GetSource())
@@ -157,7 +156,7 @@ namespace EvteRio {
                 .Add("appname", "TalriRelLauncher")
                 .Build();
 
-            HttpManager.Post(path, fields, httpResponse => {
+            HttpManager.Post(ApiGetByCredential, fields, httpResponse => {
                 onResponse(new USSResponse(httpResponse));
             });
         }
@@ -180,8 +179,6 @@ namespace EvteRio {
 
             Debug.LogError("BindThird: " + thirdpartyname);
 
-            string path = ApiBindThird;
-
             var fields = new FieldsBuilder()
                 .Add("lpsutgt", tgt)  
                 .Add("deviceidtype", "sn")
@@ -192,7 +189,7 @@ namespace EvteRio {
                 .Add("thirdpartyname", thirdpartyname)
                 .Build();
 
-            HttpManager.Post(path, fields, httpResponse => {
+            HttpManager.Post(ApiBindThird, fields, httpResponse => {
                 onResponse(new USSResponse(httpResponse));
             });
         }

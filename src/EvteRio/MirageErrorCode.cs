@@ -48,8 +48,7 @@ namespace EvteRio {
             if (!mErrorExplain.ContainsKey(code)) {
                 return string.Empty;
             }
-            string value = mErrorExplain[code];
-            return value;
+            return mErrorExplain[code];
         }
     }
 }

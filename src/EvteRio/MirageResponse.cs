@@ -25,8 +25,7 @@ namespace EvteRio {
             }
             else {
                 try {
-                    MirageResponse response = JsonMapper.ToObject<MirageResponse>(httpResponse.DataAsText);
-                    return response;
+                    return JsonMapper.ToObject<MirageResponse>(httpResponse.DataAsText);
                 } catch (Exception e) {
                     Debug.LogError(e.Message);
                     MirageResponse response = new MirageResponse();
