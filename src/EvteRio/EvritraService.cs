@@ -146,7 +146,6 @@ namespace EvteRio {
         }
 
         public static void GetByCredential(string tgt, Action<USSResponse> onResponse) {
-
             var fields = new FieldsBuilder()
                 .Add("source", GetSource())
                 .Add("lpsutgt", tgt)
