@@ -8,7 +8,7 @@ namespace Telvetra.Mirage.Home
     /// </summary>
     public class HomeScene : State
     {
-        public HomeScene(IEntity hasObj) : base(hasObj)
+        public HomeScene(IEntity parentEntity) : base(parentEntity)
         {
             stateID = "SceneOne";
         }
