@@ -16,14 +16,14 @@ public struct BannerData
 public struct RecommendData
 {
     public string _foreImage;
-    public string _backImgae;
+    public string _backImage;
     public string _appName;
     public string _devoloper;
 
-    public RecommendData(string foreImage, string backImgae, string appName, string devoloper)
+    public RecommendData(string foreImage, string backImage, string appName, string devoloper)
     {
         _foreImage = foreImage;
-        _backImgae = backImgae;
+        _backImage = backImage;
         _appName = appName;
         _devoloper = devoloper;
     }

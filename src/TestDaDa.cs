@@ -15,7 +15,7 @@ public class TestDaDa : MonoBehaviour
                 results[i]._bannerData._foreImage,
                 results[i]._bannerData._backImage,
                 results[i]._recommendData._foreImage,
-                results[i]._recommendData._backImgae,
+                results[i]._recommendData._backImage,
                 results[i]._recommendData._appName,
                 results[i]._recommendData._devoloper
             );
