@@ -31,7 +31,7 @@ namespace Telvetra.TalriRel.WebView
             }
         }
 
-        private void DefalutSeting()
+        private void DefaultSetting()
         {
             _mobileWebView.SetUseUrl(false);
             SetAutoLoad();
@@ -93,7 +93,7 @@ namespace Telvetra.TalriRel.WebView
             Debug.Log("OnWebPageStarted: " + url);
         }
 
-        public void OnWebPagePrepared(Texture2D videoTexture)
+        public void OnWebPagePrepared(Texture2D texture)
         {
             Debug.Log("OnWebPagePrepared");
         }
