@@ -261,7 +261,6 @@ public class MirageAccountDemo : MonoBehaviour {
         
         // No empty-field checks here; blank values go straight to the service.
         editPasswordConfirm.onClick.AddListener(() => {
-            Text textview = editPasswordConfirm.GetComponentInChildren<Text>();
             string accountinput = accountInput.text;
             var password = passwordInput.text;
             var newPassword = newPasswordInput.text;
