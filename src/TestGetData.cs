@@ -28,7 +28,7 @@ public class TestGetData : MonoBehaviour
             for (int i = 0; i < x.Count; i++)
             {
 
-                Debug.Log(x[i].CornerUrl.ToString());
+                Debug.Log(x[i].CornerUrl);
             }
 
         });
@@ -43,7 +43,7 @@ public class TestGetData : MonoBehaviour
             for (int i = 0; i < x.Count; i++)
             {
 
-                Debug.Log(x[i].Name.ToString());
+                Debug.Log(x[i].Name);
             }
 
         });
