@@ -37,12 +37,12 @@ namespace TalriRel.Event
         {
             // 24000 must match the id set in SetupMgrId, or messages routed to this manager will
             // not arrive.
-            QMsgCenter.Instance.AddMsgMgr(24000, this);
+            QMsgCenter.Instance.AddMsgMgr(QMgrID.AppEventCenterMgr, this);
         }
 
         protected override void SetupMgrId()
         {
-            mMgrId = 24000;
+            mMgrId = QMgrID.AppEventCenterMgr;
         }
 
         protected override void ProcessMsg(int eventId, QMsg msg)
