@@ -28,7 +28,7 @@ namespace TalriRel.Proxy.Discovery
         {
             // Removes by the same key the event handler retrieves by, so both must stay in step
             // with the name AppCategorys registers under.
-            RemoveProxy("Discovery.AppCategorys");
+            RemoveProxy(AppCategorys.Name);
             RemoveProxy(PageAppInfo.Name);
         }
 
@@ -53,7 +53,7 @@ namespace TalriRel.Proxy.Discovery
         {
             Debug.LogFormat("OnAppCategorysEvent eventId:{0}", msg.EventID);
 
-            IProxy proxy = QFramework.QSingleton<ModelProxyManager>.Instance.RetrieveProxy("Discovery.AppCategorys");
+            IProxy proxy = QFramework.QSingleton<ModelProxyManager>.Instance.RetrieveProxy(AppCategorys.Name);
 
             (proxy as AppCategorys).GetAppCategorys(x =>
             {
