@@ -37,7 +37,7 @@ namespace TalriRel.Proxy.Home
             }
             else
             {
-                RequestAppCategorys(updateView);
+                RequestAppRecommends(updateView);
             }
         }
         
@@ -45,7 +45,7 @@ namespace TalriRel.Proxy.Home
         /// Puts the server list in Data, caches the raw reply text, then updates the view;
         /// nothing reaches the view on failure.
         /// </summary>
-        protected void RequestAppCategorys(Action<RepeatedField<AppRecommend>> updateView)
+        protected void RequestAppRecommends(Action<RepeatedField<AppRecommend>> updateView)
         {
             MirageProtoRequest.RequestHomeAppRecommends(response =>
             {

@@ -48,7 +48,7 @@ namespace TalriRel.Proxy.Home
                 }
                 else
                 {
-                    RequestAppCategorys(updateView);                    
+                    RequestBanner(updateView);                    
                 }
             }
         }
@@ -57,7 +57,7 @@ namespace TalriRel.Proxy.Home
         /// Puts the banners in Data and caches the raw reply; the view is only updated when Code is
         /// 0.
         /// </summary>
-        protected void RequestAppCategorys(Action<RepeatedField<Banner>> updateView)
+        protected void RequestBanner(Action<RepeatedField<Banner>> updateView)
         {
             MirageProtoRequest.RequestHomeBanner(response =>
             {
