@@ -86,10 +86,10 @@ namespace TalriRel.Proxy.Setting
                 {
                     // The reply text is parsed once here and stored unchanged in the cache below,
                     // so a later cache hit parses the same bytes again.
-                    GetFqaRes sdkResRes = FromProtoBuff<GetFqaRes>(GetFqaRes.Parser, response.Text);
-                    if (sdkResRes.Code == 0)
+                    GetFqaRes getFqaRes = FromProtoBuff<GetFqaRes>(GetFqaRes.Parser, response.Text);
+                    if (getFqaRes.Code == 0)
                     {
-                        Data = sdkResRes.Fqas;
+                        Data = getFqaRes.Fqas;
                         m_FqaType = fqaType;
                         // The cache is written only after Code is 0, so error replies are never
                         // cached.
@@ -100,7 +100,7 @@ namespace TalriRel.Proxy.Setting
                     else
                     {
                         Debug.LogFormat("data error !!!!  error code: {0} error msg:{1}",
-                                                     sdkResRes.Code, sdkResRes.Msg);
+                                                     getFqaRes.Code, getFqaRes.Msg);
                     }
                 }
                 else

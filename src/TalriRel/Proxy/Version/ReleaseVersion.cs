@@ -43,19 +43,19 @@ namespace TalriRel.Proxy.Version
             {
                 if (response.IsSucess)
                 {
-                    GetPackageVersionRes sdkResRes = FromProtoBuff<GetPackageVersionRes>(GetPackageVersionRes.Parser, response.Text);
-                    if (sdkResRes.Code == 0)
+                    GetPackageVersionRes getPackageVersionRes = FromProtoBuff<GetPackageVersionRes>(GetPackageVersionRes.Parser, response.Text);
+                    if (getPackageVersionRes.Code == 0)
                     {
                         // The view is called only when the request succeeds and Code is 0;
                         // otherwise the failure is only logged.
-                        updateView(sdkResRes.PackageVersion);
+                        updateView(getPackageVersionRes.PackageVersion);
 
-                        Debug.LogFormat("ReleaseVersion : {0}", SerializeHelper.ToJson<PackageVersion>(sdkResRes.PackageVersion));
+                        Debug.LogFormat("ReleaseVersion : {0}", SerializeHelper.ToJson<PackageVersion>(getPackageVersionRes.PackageVersion));
                     }
                     else
                     {
                         Debug.LogFormat("data error !!!!  error code: {0} error msg:{1}",
-                            sdkResRes.Code, sdkResRes.Msg);
+                            getPackageVersionRes.Code, getPackageVersionRes.Msg);
                     }
                 }
                 else
