@@ -98,12 +98,6 @@ namespace TalriRel.Proxy.Discovery
             m_LastRequestTimes = Time.realtimeSinceStartup;
             
             
-            Dictionary<string, string> paramDict = new Dictionary<string, string>();
-            paramDict.Add("deviceType", "android");
-            paramDict.Add("catId", categoryId);
-            paramDict.Add("pageNo", pageNo.ToString());
-            paramDict.Add("pageSize", pageSize.ToString());
-
             MirageProtoRequest.RequestDiscoveryPageAppInfo(categoryId, pageNo, pageSize,
                 response =>
                 {
