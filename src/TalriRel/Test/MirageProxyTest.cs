@@ -54,7 +54,7 @@ namespace TalriRel.Test
             // and calling on it then throws.
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Home.BannerInfo.Name);
 
-            ((proxy as Proxy.Home.IBannerInfo)).GetBanner( (banners) =>
+            (proxy as Proxy.Home.IBannerInfo).GetBanner( (banners) =>
             {
                 Debug.Log(SerializeHelper.ToJson<RepeatedField<Banner>>(banners));
             });
@@ -67,7 +67,7 @@ namespace TalriRel.Test
         {
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Home.AppRecommends.Name);
 
-            ((proxy as Proxy.Home.IAppRecommends)).GetAppRecommends( (appRecommends) =>
+            (proxy as Proxy.Home.IAppRecommends).GetAppRecommends( (appRecommends) =>
             {
                 Debug.Log(SerializeHelper.ToJson<RepeatedField<AppRecommend>>(appRecommends));
             });
@@ -81,7 +81,7 @@ namespace TalriRel.Test
         {
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Discovery.AppCategorys.Name);
 
-            ((proxy as Proxy.Discovery.IAppCategorys)).GetAppCategorys( (appCategorys) =>
+            (proxy as Proxy.Discovery.IAppCategorys).GetAppCategorys( (appCategorys) =>
             {
                 Debug.Log(SerializeHelper.ToJson<RepeatedField<AppCategory>>(appCategorys));
             });
@@ -97,14 +97,14 @@ namespace TalriRel.Test
             // in the log.
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Discovery.PageAppInfo.Name);
 
-            ((proxy as Proxy.Discovery.IPageAppInfo)).GetPageAppInfo("5",0, 
+            (proxy as Proxy.Discovery.IPageAppInfo).GetPageAppInfo("5",0, 
                 (appCards) =>
             {
                 Debug.Log(SerializeHelper.ToJson<RepeatedField<AppCard>>(appCards));
             });
             proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Discovery.PageAppInfo.Name);
 
-            ((proxy as Proxy.Discovery.IPageAppInfo)).GetPageAppInfo("10", 0,
+            (proxy as Proxy.Discovery.IPageAppInfo).GetPageAppInfo("10", 0,
                 (appCards) =>
                 {
                     Debug.Log(SerializeHelper.ToJson<RepeatedField<AppCard>>(appCards));
@@ -117,7 +117,7 @@ namespace TalriRel.Test
         {
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Common.AppDetailInfo.Name);
 
-            ((proxy as IAppDetailInfo)).GetAppDetailInfo("1",  (appDetailInfo) =>
+            (proxy as IAppDetailInfo).GetAppDetailInfo("1",  (appDetailInfo) =>
             {
                 Debug.Log(SerializeHelper.ToJson<global::AppInfo>(appDetailInfo));
             });
@@ -132,7 +132,7 @@ namespace TalriRel.Test
         {
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.My.MyGames.Name);
 
-            ((proxy as Proxy.My.IMyGames)).GetMyGames( (myGames) =>
+            (proxy as Proxy.My.IMyGames).GetMyGames( (myGames) =>
             {
                 Debug.Log(SerializeHelper.ToJson<RepeatedField<AppCard>>(myGames));
             });
@@ -147,7 +147,7 @@ namespace TalriRel.Test
             // from memory.
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Setting.FQA.Name);
 
-            ((proxy as Proxy.Setting.IFQA)).GetFAQInfo((3), (fqaInfos) =>
+            (proxy as Proxy.Setting.IFQA).GetFAQInfo(3, (fqaInfos) =>
             {
                 Debug.Log(SerializeHelper.ToJson<RepeatedField<FqaInfo>>(fqaInfos));
             });
@@ -161,7 +161,7 @@ namespace TalriRel.Test
             // Sends the fixed code 100 rather than the running build's code.
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Version.ReleaseVersion.Name);
 
-            ((proxy as Proxy.Version.IReleaseVerion)).GetReleaseVersion((100), (version) =>
+            (proxy as Proxy.Version.IReleaseVerion).GetReleaseVersion(100, (version) =>
             {
                 Debug.Log(SerializeHelper.ToJson<PackageVersion>(version));
             });
@@ -174,7 +174,7 @@ namespace TalriRel.Test
             // Sends fixed test credentials; the callback receives a message and the account info.
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(Proxy.Account.Login.Name);
 
-            ((proxy as Proxy.Account.ILogin)).Login("10000000000", "<password>", (msg, x) =>
+            (proxy as Proxy.Account.ILogin).Login("10000000000", "<password>", (msg, x) =>
             {
                 Debug.Log("msg:" + msg);
                 Debug.Log("account:" + SerializeHelper.ToJson<AccountInfo>(x));

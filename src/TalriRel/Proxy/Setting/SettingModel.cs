@@ -58,7 +58,7 @@ namespace TalriRel.Proxy.Setting
                 msg.EventID);
             IProxy proxy = QSingleton<ModelProxyManager>.Instance.RetrieveProxy(FQA.Name);
 
-            ((proxy as IFQA)).GetFAQInfo((int)(msg as DataMsg).GetData[0], (fqas) =>
+            (proxy as IFQA).GetFAQInfo((int)(msg as DataMsg).GetData[0], (fqas) =>
             {
                 // The list is forwarded to the views as RefreshFQA; it is the proxy's own Data
                 // instance, not a copy.

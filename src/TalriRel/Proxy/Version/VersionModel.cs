@@ -53,7 +53,7 @@ namespace TalriRel.Proxy.Version
         {
             IProxy proxy = QSingleton<TalriRel.Proxy.ModelProxyManager>.Instance.RetrieveProxy(ReleaseVersion.Name);
 
-            ((proxy as IReleaseVerion)).GetReleaseVersion(this.GetCurrentVersionCode(), (version) =>
+            (proxy as IReleaseVerion).GetReleaseVersion(this.GetCurrentVersionCode(), (version) =>
             {
 
                 // Passes the server's PackageVersion to the views as RefreshVersion.
