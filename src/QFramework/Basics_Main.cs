@@ -3,7 +3,7 @@ using QFramework;
 using UnityEngine;
 
 /****************************************************
-	文件：FGUIMain.cs
+	文件：Basics_Main.cs
 	日期：2020/4/15 18:11:34
 	说明：
 	此代码是由TalriRel UI页面代码自动化工具生成。
