@@ -55,7 +55,7 @@ namespace QFramework
             {
                 // Fetches categories asynchronously and sends the result to the views as a DataMsg
                 // with DiscoveryViewID.AppCategorys.
-                case QMgrID.Data:
+                case (int)DataType.AppCategorys:
                     IProxy aCProxy = QSingleton<ModelProxyManager>.Instance.RetrieveProxy("Discovery.AppCategorys");
                     (aCProxy as AppCategorys).GetAppCategorys(x =>
                     {
@@ -69,7 +69,7 @@ namespace QFramework
                 // Expects a DataMsg holding a string at index 0 and a boxed int at index 1; both
                 // are passed to GetPageAppInfo. The int is read again in the callback and sent
                 // back with the page result.
-                case QMgrID.Data + 1:
+                case (int)DataType.PageAppInfo:
                     IProxy pAIProxy = QSingleton<ModelProxyManager>.Instance.RetrieveProxy("Discovery.PageAppInfo");
                     (pAIProxy as PageAppInfo).GetPageAppInfo((msg as DataMsg).GetData[0] as string, (int)(msg as DataMsg).GetData[1], x =>
                     {

@@ -42,12 +42,12 @@ namespace QFramework
         {
             isQuit = false;
             // Model replies sent through QMsgCenter reach the views only once the UI manager is added there.
-            QMsgCenter.Instance.AddMsgMgr(3000, this);
+            QMsgCenter.Instance.AddMsgMgr(QMgrID.UI, this);
         }
 
         protected override void SetupMgrId()
         {
-            mMgrId = 3000;
+            mMgrId = QMgrID.UI;
         }
 
         protected override void OnBeforeDestroy()

@@ -69,7 +69,7 @@ public class MainControl : Entity, IMainControl, IEntity
         FGUIManager.Instance.SendMsg(QMsg.Allocate(VersionEventID.Version));
 
         // State changes arrive as message 27000; param[0] is the transition name.
-        this.Subscribe(27000.ToString(), OnChangeState);
+        this.Subscribe(QMgrID.ChangeState.ToString(), OnChangeState);
     }
 
     private void ProcessMsg(int key, object[] param)
