@@ -213,7 +213,6 @@ namespace QFramework
             if (!m_HasAddPack.ContainsKey(fullName))
             {
                 string packName = GetABInfo(fullName).PackName;
-                string comName = GetABInfo(fullName).ComName;
                 var abs = GetAb(packName);
                 if (abs != null)
                 {
@@ -262,7 +261,6 @@ namespace QFramework
             // e.g. 540 and +960 at 1080x1920.
             view.position += new Vector3(GRoot.inst.width / 2, GRoot.inst.height / 2, 0);
             view.x = GRoot.inst.width / 2;
-            var type = System.Type.GetType(FullName);
             T m_curself = FGUIBehaviour.Allocate<T>(view);
             m_curself.Init(uIData);
             // 加入记录

@@ -244,8 +244,7 @@ namespace QFramework
         {
             foreach (var key in keys)
             {
-                string k = key;
-                self.Subscribe(k, (entity, args) => self.ProcessMsg(k, args));
+                self.Subscribe(key, (entity, args) => self.ProcessMsg(key, args));
             }
         }
     }
