@@ -95,7 +95,7 @@ public class MainControl : Entity, IMainControl, IEntity
                 }
                 // The check runs once: the handler unregisters itself and the version model is
                 // dropped after the first reply.
-                FGUIManager.Instance.UnRegistEvent((int)VersionViewID.RefreshVersion, ProcessMsg);
+                FGUIManager.Instance.UnRegistEvent(VersionViewID.RefreshVersion, ProcessMsg);
                 QSingleton<ModelProxyManager>.Instance.RemovModelProxy(VersionProxyName.Model);
                 break;
         }
