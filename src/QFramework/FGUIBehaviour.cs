@@ -67,21 +67,21 @@ namespace QFramework
         /// </summary>
         public static T Allocate<T>(GComponent com,int maxCount=4) where T:FGUIBehaviour, new()
         {
-            T var = SafeObjectPool<T>.Instance.Allocate();
-            var.m_Component = com;
+            T behaviour = SafeObjectPool<T>.Instance.Allocate();
+            behaviour.m_Component = com;
 
             // Dispose fires this, which returns the object to the pool.
-            var.OnClosed(() => 
+            behaviour.OnClosed(() => 
             {
-                SafeObjectPool<T>.Instance.Recycle(var);
+                SafeObjectPool<T>.Instance.Recycle(behaviour);
 
             });
             SafeObjectPool<T>.Instance.MaxCacheCount = maxCount;
 
             // UniRx disposes the behaviour when the component's GameObject is destroyed, unless by
             // then the pool has handed the behaviour on to another component.
-            Disposable.Create(() => { if (var.m_Component == com) var.Dispose(); }).AddTo(com.displayObject.gameObject);
-            return var;
+            Disposable.Create(() => { if (behaviour.m_Component == com) behaviour.Dispose(); }).AddTo(com.displayObject.gameObject);
+            return behaviour;
         }
         #region 对象池相关
         public bool IsRecycled { get => isRecycled; set => isRecycled=value; }

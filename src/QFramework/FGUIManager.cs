@@ -261,12 +261,12 @@ namespace QFramework
             // e.g. 540 and +960 at 1080x1920.
             view.position += new Vector3(GRoot.inst.width / 2, GRoot.inst.height / 2, 0);
             view.x = GRoot.inst.width / 2;
-            T m_curself = FGUIBehaviour.Allocate<T>(view);
-            m_curself.Init(uIData);
+            T behaviour = FGUIBehaviour.Allocate<T>(view);
+            behaviour.Init(uIData);
             // 加入记录
             m_LayerCtrList.Add(new MgrGcomponent { _FullName = FullName, _CurrentLevel = m_level, _view = view });
             // Throws if FullName is already open; both open paths check hasUI first.
-            m_OpenGcList.Add(FullName, m_curself);
+            m_OpenGcList.Add(FullName, behaviour);
             if (m_LayerCtrList.Count > 1)
             {
                 // Lower levels sort first.
@@ -280,7 +280,7 @@ namespace QFramework
             }
 
            
-            return m_curself;
+            return behaviour;
         }
 
         #region 资源相关
@@ -300,11 +300,11 @@ namespace QFramework
             else
             {
                 //类名格式：包名_组件名
-                string[] qq = FullName.Split(new char[] { '.' });
-                string mm = qq[qq.Length - 1];
-                int index = mm.IndexOf("_");
-                string packName = mm.Substring(0, index);
-                string comName = mm.Substring(index + 1, mm.Length - index - 1);
+                string[] segments = FullName.Split(new char[] { '.' });
+                string className = segments[segments.Length - 1];
+                int index = className.IndexOf("_");
+                string packName = className.Substring(0, index);
+                string comName = className.Substring(index + 1, className.Length - index - 1);
                 //增加查找
                 m_FullName4comandpack.Add(FullName, new AbName { ComName = comName, PackName = packName });
                 return m_FullName4comandpack[FullName];
@@ -351,10 +351,10 @@ namespace QFramework
 
                 // The layer record is found by component before Dispose, which sets m_Component to
                 // null.
-                var kq = m_LayerCtrList.Find(x => x._view == m_OpenGcList[FullName].m_Component);
-                if (kq != null)
+                var record = m_LayerCtrList.Find(x => x._view == m_OpenGcList[FullName].m_Component);
+                if (record != null)
                 {
-                    m_LayerCtrList.Remove(kq);
+                    m_LayerCtrList.Remove(record);
                 }
                 // Dispose also fires the closed callbacks, which return the behaviour to its pool.
                 m_OpenGcList[FullName].Dispose();
@@ -389,8 +389,8 @@ namespace QFramework
                         }
                     }
                     // 3. 释放相关资源
-                    string[] amin = GetAbName(name.PackName);
-                    foreach (string item in amin)
+                    string[] bundleNames = GetAbName(name.PackName);
+                    foreach (string item in bundleNames)
                     {
                         m_Loader.ReleaseRes(item);
                         Log.I("卸载资源" + item);

@@ -25,12 +25,12 @@ namespace QFramework
         {
             return self.AddCom<T>(uIData);
         }
-        public static void LockFooter(this ScrollPane self, FGUIBehaviour m_behavi, int difference = 0)
+        public static void LockFooter(this ScrollPane self, FGUIBehaviour behaviour, int difference = 0)
         {
-            if (m_behavi != null)
+            if (behaviour != null)
             {
                 // The lock size is the source height plus difference, e.g. 120 + (-20) = 100.
-                self.LockFooter(m_behavi.m_Component.sourceHeight + difference);
+                self.LockFooter(behaviour.m_Component.sourceHeight + difference);
             }
             else
             {
@@ -38,11 +38,11 @@ namespace QFramework
             }
         }
 
-        public static void LockHeader(this ScrollPane self, FGUIBehaviour m_behavi, int difference = 0)
+        public static void LockHeader(this ScrollPane self, FGUIBehaviour behaviour, int difference = 0)
         {
-            if (m_behavi != null)
+            if (behaviour != null)
             {
-                self.LockHeader(m_behavi.m_Component.sourceHeight + difference);
+                self.LockHeader(behaviour.m_Component.sourceHeight + difference);
             }
             else
             {
@@ -53,9 +53,9 @@ namespace QFramework
         public static T  AddCom<T>(this GObject self,IUIData uIData) where T:FGUIBehaviour, new()
         {
             // The behaviour wraps self itself, not a new child.
-            var che= FGUIBehaviour.Allocate<T>(self.asCom);
-            che.Init(uIData);
-            return che;
+            var behaviour= FGUIBehaviour.Allocate<T>(self.asCom);
+            behaviour.Init(uIData);
+            return behaviour;
         }
     }
 }

@@ -15,8 +15,8 @@ namespace QFramework
 
         public static T AddItem<T>(this GList self, IUIData uIData=null) where T : FGUIBehaviour, new()
         {
-            var list = self.AddItemFromPool().asCom;
-            T Item = FGUIBehaviour.Allocate<T>(list);
+            var com = self.AddItemFromPool().asCom;
+            T Item = FGUIBehaviour.Allocate<T>(com);
             Item.Init(uIData);
             return Item;
         }
@@ -36,25 +36,25 @@ namespace QFramework
                 dictionary = new Dictionary<GComponent, FGUIBehaviour>();
             }
 
-            var list = self.AddItemFromPool(url).asCom;
+            var com = self.AddItemFromPool(url).asCom;
             // A pooled item that comes back keeps its behaviour, which is initialised again
             // instead of being allocated.
-            if (dictionary.ContainsKey(list))
+            if (dictionary.ContainsKey(com))
             {
-                dictionary[list].Init(uIData);
-                return (T)dictionary[list];
+                dictionary[com].Init(uIData);
+                return (T)dictionary[com];
             }
             else
             {
-                T Item = FGUIBehaviour.Allocate<T>(list);
+                T Item = FGUIBehaviour.Allocate<T>(com);
                 Item.Init(uIData);
                 // Disposing the behaviour drops its entry, so a disposed item is never returned
                 // again.
                 Item.OnClosed(()=>
                 {
-                    dictionary.Remove(list);
+                    dictionary.Remove(com);
                 });
-                dictionary.Add(list, Item);
+                dictionary.Add(com, Item);
                 return Item;
             }
         }
@@ -81,12 +81,12 @@ namespace QFramework
         public static void SetItemRenderer<T>(this GList self,Action<int,T> action,int maxCount) where T : FGUIBehaviour, new()
         {
            
-            self.itemRenderer = (idnex, com) =>
+            self.itemRenderer = (index, com) =>
             {
                 // A new behaviour is allocated on every render call, and maxCount sets the pool's
                 // cache size.
                 T Item = FGUIBehaviour.Allocate<T>(com.asCom, maxCount);
-                action(idnex, Item);
+                action(index, Item);
             };
         }
     }
