@@ -60,9 +60,9 @@ namespace QFramework
                     (aCProxy as AppCategorys).GetAppCategorys(x =>
                     {
                         SendMsg(
-                            QMsg.Allocate<DataMsg>(DiscoveryViewID.AppCategorys).Init(J =>
+                            QMsg.Allocate<DataMsg>(DiscoveryViewID.AppCategorys).Init(dataMsg =>
                             {
-                                J.SetData(x);
+                                dataMsg.SetData(x);
                             }));
                     });
                     break;
@@ -74,9 +74,9 @@ namespace QFramework
                     (pAIProxy as PageAppInfo).GetPageAppInfo((msg as DataMsg).GetData[0] as string, (int)(msg as DataMsg).GetData[1], x =>
                     {
                         SendMsg(
-                            QMsg.Allocate<DataMsg>(DiscoveryViewID.RefreshPageAppInfo).Init(J =>
+                            QMsg.Allocate<DataMsg>(DiscoveryViewID.RefreshPageAppInfo).Init(dataMsg =>
                             {
-                                J.SetData(x, (int)(msg as DataMsg).GetData[1]);
+                                dataMsg.SetData(x, (int)(msg as DataMsg).GetData[1]);
                             }));
                     });
                     break;

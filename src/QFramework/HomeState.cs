@@ -9,7 +9,7 @@ namespace QFramework
 /// </summary>
 public class HomeState : State
 {
-    private HomePage_Main_Home m_Entity;
+    private HomePage_Main_Home m_Panel;
     private IEntity m_Machine;
 
     public HomeState(IEntity parentEntity) : base(parentEntity)
@@ -25,7 +25,7 @@ public class HomeState : State
     public override void EnterState()
     {
         Debug.Log("HomeState EnterState");
-        m_Entity = FUIMgr.OpenPanel<HomePage_Main_Home>((int)QPanelLayerType.Panel, null);
+        m_Panel = FUIMgr.OpenPanel<HomePage_Main_Home>((int)QPanelLayerType.Panel, null);
         // A new HomeUICtr machine begins with "Normal" on every entry and ends in ExitState.
         m_Machine = this.StateMachine<HomeUICtr>().Begin(null, "Normal");
     }
