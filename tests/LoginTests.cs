@@ -138,7 +138,7 @@ namespace Tests
         [InlineData("abcd1234", "Nil")]
         public void PasswordRulesGiveTheFirstBrokenRulesMessage(string password, string message)
         {
-            var rules = (TextCondition)typeof(RegistrEndLogin).GetField("passworkCondition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new RegistrEndLogin(null));
+            var rules = (TextCondition)typeof(RegistrEndLogin).GetField("passwordCondition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new RegistrEndLogin(null));
             Assert.Equal(message, rules.Comparison(password));
         }
 

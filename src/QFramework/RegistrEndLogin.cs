@@ -21,11 +21,11 @@ namespace QFramework
             // the user.
             authCondition.Add(x => { if (x == null || x.Length == 0) { return "验证码不能为空"; } return "Nil"; });
             // Checks run in order, so the empty check guards the later ones from a null string.
-            passworkCondition.Add(x => { if (x == null || x.Length == 0) { return "密码不能为空"; } return "Nil"; }).Add(x => { if (x.Length < 8) { return "密码长度不能小于8"; } return "Nil"; }).Add(x =>
+            passwordCondition.Add(x => { if (x == null || x.Length == 0) { return "密码不能为空"; } return "Nil"; }).Add(x => { if (x.Length < 8) { return "密码长度不能小于8"; } return "Nil"; }).Add(x =>
             {
                 bool isNumber = false;  //判断是否存在数字
                 bool isEnglish = false; //判断是否存在字母
-                bool singeSymbol = false; //判断是否包含特殊字符
+                bool isSymbol = false; //判断是否包含特殊字符
                 // Non-ASCII characters become '?' here, which the loop then counts as a special
                 // character.
                 byte[] pwdByte = asciiEncoding.GetBytes(x);
@@ -33,7 +33,7 @@ namespace QFramework
                 {
                     // Stop scanning once all three kinds have been seen; later bytes cannot change
                     // the result.
-                    if (singeSymbol && isEnglish && isNumber) { break; }  //设定最多条件匹配，提前跳出循环
+                    if (isSymbol && isEnglish && isNumber) { break; }  //设定最多条件匹配，提前跳出循环
                     int numItem = pwdByte[i];
                     if (numItem >= 65 && numItem <= 90 && !isEnglish)
                     {
@@ -48,14 +48,14 @@ namespace QFramework
                         isNumber = true;        //判断是否包含数字
                     }
                     // Anything between '9' and 'A', between 'Z' and 'a', above 'z', or below '0', counts as a special character.
-                    if (((numItem < 65) && (numItem > 57)) || ((numItem < 97) && (numItem > 90)) || (numItem > 122) || ((numItem < 48) && !singeSymbol))
+                    if (((numItem < 65) && (numItem > 57)) || ((numItem < 97) && (numItem > 90)) || (numItem > 122) || ((numItem < 48) && !isSymbol))
                     {
-                        singeSymbol = true;     //判断是否包对特殊字符
+                        isSymbol = true;     //判断是否包对特殊字符
                     }
                 }
                 // A password passes with letters or special characters plus at least one digit;
                 // both letters and symbols are not required.
-                if ((!singeSymbol) && (!isEnglish))
+                if ((!isSymbol) && (!isEnglish))
                 {
                     return "必须包含字符或者字母";
                 }
@@ -70,7 +70,7 @@ namespace QFramework
         {
             stateID = "RegistrEndLogin";
         }
-        TextCondition passworkCondition = new TextCondition();
+        TextCondition passwordCondition = new TextCondition();
         TextCondition authCondition = new TextCondition();
 
         public override void EnterState()
@@ -83,19 +83,19 @@ namespace QFramework
         void Login(IEntity entity, params object[] obj)
         {
             // Expects the number, code and password, in that order, as strings in obj.
-            string namber = (string)obj[0];
+            string number = (string)obj[0];
             string auth = (string)obj[1];
-            string passwork = (string)obj[2];
+            string password = (string)obj[2];
             var authCon = authCondition.Comparison(auth);
             if (authCon == "Nil")
             {
 
-                var passworkCom = passworkCondition.Comparison(passwork);
-                if (passworkCom == "Nil")
+                var passwordCon = passwordCondition.Comparison(password);
+                if (passwordCon == "Nil")
                 {
                     try
                     {
-                        AccountManager.Instance.ForgotMobilePassword(namber, auth, passwork, response =>
+                        AccountManager.Instance.ForgotMobilePassword(number, auth, password, response =>
                         {
                             // A reset the server takes moves the machine on; a refused one shows why.
                             if (response.isSuccess) parent.SetState(LoginInCtr.Transtion.succeed);
@@ -110,7 +110,7 @@ namespace QFramework
                 }
                 else
                 {
-                    FUIMgr.OpenPanel<Common_ComVerify>(0, new Common_ComVerifyData() { text = passworkCom });
+                    FUIMgr.OpenPanel<Common_ComVerify>(0, new Common_ComVerifyData() { text = passwordCon });
                 }
             }
             else
