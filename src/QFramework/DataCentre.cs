@@ -55,28 +55,28 @@ namespace QFramework
             {
                 // Fetches categories asynchronously and sends the result to the views as a DataMsg
                 // with DiscoveryViewID.AppCategorys.
-                case QMgrID.Data:
+                case (int)DataType.AppCategorys:
                     IProxy aCProxy = QSingleton<ModelProxyManager>.Instance.RetrieveProxy("Discovery.AppCategorys");
                     (aCProxy as AppCategorys).GetAppCategorys(x =>
                     {
                         SendMsg(
-                            QMsg.Allocate<DataMsg>(DiscoveryViewID.AppCategorys).Init(J =>
+                            QMsg.Allocate<DataMsg>(DiscoveryViewID.AppCategorys).Init(dataMsg =>
                             {
-                                J.SetData(x);
+                                dataMsg.SetData(x);
                             }));
                     });
                     break;
                 // Expects a DataMsg holding a string at index 0 and a boxed int at index 1; both
                 // are passed to GetPageAppInfo. The int is read again in the callback and sent
                 // back with the page result.
-                case QMgrID.Data + 1:
+                case (int)DataType.PageAppInfo:
                     IProxy pAIProxy = QSingleton<ModelProxyManager>.Instance.RetrieveProxy("Discovery.PageAppInfo");
                     (pAIProxy as PageAppInfo).GetPageAppInfo((msg as DataMsg).GetData[0] as string, (int)(msg as DataMsg).GetData[1], x =>
                     {
                         SendMsg(
-                            QMsg.Allocate<DataMsg>(DiscoveryViewID.RefreshPageAppInfo).Init(J =>
+                            QMsg.Allocate<DataMsg>(DiscoveryViewID.RefreshPageAppInfo).Init(dataMsg =>
                             {
-                                J.SetData(x, (int)(msg as DataMsg).GetData[1]);
+                                dataMsg.SetData(x, (int)(msg as DataMsg).GetData[1]);
                             }));
                     });
                     break;

@@ -69,7 +69,7 @@ public class MainControl : Entity, IMainControl, IEntity
         FGUIManager.Instance.SendMsg(QMsg.Allocate(VersionEventID.Version));
 
         // State changes arrive as message 27000; param[0] is the transition name.
-        this.Subscribe(27000.ToString(), OnChangeState);
+        this.Subscribe(QMgrID.ChangeState.ToString(), OnChangeState);
     }
 
     private void ProcessMsg(int key, object[] param)
@@ -95,7 +95,7 @@ public class MainControl : Entity, IMainControl, IEntity
                 }
                 // The check runs once: the handler unregisters itself and the version model is
                 // dropped after the first reply.
-                FGUIManager.Instance.UnRegistEvent((int)VersionViewID.RefreshVersion, ProcessMsg);
+                FGUIManager.Instance.UnRegistEvent(VersionViewID.RefreshVersion, ProcessMsg);
                 QSingleton<ModelProxyManager>.Instance.RemovModelProxy(VersionProxyName.Model);
                 break;
         }

@@ -2,87 +2,6 @@ using UnityEngine;
 
 namespace QFramework
 {
-	// Generate Id:139fd02c-70d5-4ef3-bb2a-3948a9f8fe52
-	public class Basics_Button : FGUIBehaviour
-	{
-		
-		FairyGUI.GObject data_n1;
-		FairyGUI.GObject data_n2;
-		FairyGUI.GObject data_n3;
-		FairyGUI.GObject data_title;
-
-		private Basics_ButtonData m_Data;
-
-		
-		FairyGUI.Controller controller_button { get { return m_Component.GetController("button"); } }
-		
-		FairyGUI.GObject n1{
-			get { 
-				if(data_n1 == null){
-					data_n1 = m_Component.GetChild("n1");
-				}
-				return data_n1;
-			}
-		}
-		
-		FairyGUI.GObject n2{
-			get { 
-				if(data_n2 == null){
-					data_n2 = m_Component.GetChild("n2");
-				}
-				return data_n2;
-			}
-		}
-		
-		FairyGUI.GObject n3{
-			get { 
-				if(data_n3 == null){
-					data_n3 = m_Component.GetChild("n3");
-				}
-				return data_n3;
-			}
-		}
-		
-		FairyGUI.GObject title{
-			get { 
-				if(data_title == null){
-					data_title = m_Component.GetChild("title");
-				}
-				return data_title;
-			}
-		}
-		
-
-
-		protected override void InitUI(IUIData uiData = null)
-		{
-			m_Data = uiData as Basics_ButtonData;
-		}
-		
-
-		protected override void ProcessMsg (int eventId,QMsg msg)
-		{
-		}
-
-		protected override void RegisterUIEvent()
-		{
-		}
-
-		protected override void OnShow ()
-		{
-			base.OnShow();
-		}
-
-		protected override void OnHide ()
-		{
-			base.OnHide();
-		}
-
-		private void ShowLog(string content)
-		{
-			Debug.Log("[Basics_Button:]"+content);
-		}
-	}
 	// Generate Id:b59d1e66-4a49-4ec2-b3b8-efb7b756b3a3
 	public class Common_AppCard : FGUIBehaviour
 	{
@@ -202,15 +121,15 @@ namespace QFramework
 			}
 			text_AppName.text = data.AppName;
 			text_gameType.text = data.Description;
-			float temp = data.AppSize*1.0f/1024;
-			float filesSzie = data.AppSize %1024;
+			float sizeGB = data.AppSize*1.0f/1024;
+			float sizeMB = data.AppSize %1024;
 			if (data.AppSize>=1024)
 			{
-				text_Size.text = $"{temp:0.0}GB";
+				text_Size.text = $"{sizeGB:0.0}GB";
 			}
 			else
 			{
-				text_Size.text = $"{filesSzie}MB";
+				text_Size.text = $"{sizeMB}MB";
 			}
 			text_developer.text = data.Developer;
 			m_BtnPlay.Caption = TalriRel.Uitl.Uitl.BtnGetCaption(data.PackageName, data.AppPrice);
@@ -228,7 +147,7 @@ namespace QFramework
 			}
 			
 			Background.onClick.Set(() => {
-				   this.StateMachineEvent(27000, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
+				   this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
 			});
 		}
 		
