@@ -111,7 +111,7 @@ namespace QFramework
 			RefreshView ();
 			BtnBack.onClick.Add (()=>{
 				// Going back passes the current index, so the detail strip reopens at this item.
-				this.StateMachineEvent(27000, MainControl.Transtion.AppDetail, m_Data.appId, m_CurrentItemIndex);
+				this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppDetail, m_Data.appId, m_CurrentItemIndex);
 			});
 			BtnVolume.onClick.Add (() => {
 				// Mute is toggled on the shared stream. Controller page 1 shows muted and 0

@@ -127,14 +127,14 @@ namespace QFramework
 		private void OnBackClick(){
 			// Leaving the detail page stops the stream. Going to full screen only pauses it.
 			StreamVideo.Instance.Stop ();
-			this.StateMachineEvent(27000, MainControl.Transtion.AppMain);
+			this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppMain);
 		}
 
 		private void OnFullScreen(){
 			Debug.Log ("FullScreen");
 			StreamVideo.Instance.Pause ();
 			// The current strip index is passed along, so the gallery opens on the same item.
-			this.StateMachineEvent(27000, MainControl.Transtion.AppFullScreen, m_Data.appId, _currentItemIndex);
+			this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppFullScreen, m_Data.appId, _currentItemIndex);
 		}
 	}
 }

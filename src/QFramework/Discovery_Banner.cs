@@ -33,7 +33,7 @@ namespace QFramework
 			// m_Data is used unchecked, so data of the wrong type throws here.
 			LoadPictures.Instance.SetPictures (m_Data.Url, n0, null, true);
 			n0.onClick.Add (() => {
-				this.StateMachineEvent(27000, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
+				this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
 			});
 		}
 

@@ -167,7 +167,7 @@ namespace QFramework
             // one handler per render.
             obj1.onClick.Set(() => {
                 Debug.Log(" on click");
-                this.StateMachineEvent<int>(27000, "AppDetail", bannerInfo[index].RefCode, 0);
+                this.StateMachineEvent<int>(QMgrID.ChangeState, "AppDetail", bannerInfo[index].RefCode, 0);
             });
 
         }

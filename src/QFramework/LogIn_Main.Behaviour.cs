@@ -57,7 +57,7 @@ namespace QFramework {
                         // going Home, so a return to this view starts on the login page.
                         controller_c1.selectedIndex = 0;
                         m_StateMachine.Reset();
-                        this.StateMachineEvent(27000,"Home");
+                        this.StateMachineEvent(QMgrID.ChangeState,"Home");
                         break;
                     case "ForgetPassword":
                         controller_c1.selectedIndex = 1;
@@ -90,7 +90,7 @@ namespace QFramework {
                 }
             });
             btn_register.onClick.Add (() => {
-                this.StateMachineEvent(27000,"register");
+                this.StateMachineEvent(QMgrID.ChangeState,"register");
             });
             btn_Forget.onClick.Add (() => {
                 m_StateMachine.SetState<LoginInCtr.Transtion> (LoginInCtr.Transtion.Forget);
@@ -106,7 +106,7 @@ namespace QFramework {
                     controller_c1.selectedIndex = 0;
                     m_StateMachine.SetState("backLogin");
                 }else if(controller_c1.selectedIndex == 0){
-                    this.StateMachineEvent(27000,"Home");  
+                    this.StateMachineEvent(QMgrID.ChangeState,"Home");  
                 }
             });
 

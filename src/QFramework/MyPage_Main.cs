@@ -61,15 +61,15 @@ m_Component.fairyBatching = true;
 
 void InitBtnSetting(){
 	BtnSetting.onClick.Add(()=>{
-this.StateMachineEvent(27000,"Setting");
+this.StateMachineEvent(QMgrID.ChangeState,"Setting");
 	});
 UserIcon.onClick.Add(() =>
 		{
-			this.StateMachineEvent(27000,"login");
+			this.StateMachineEvent(QMgrID.ChangeState,"login");
 		});
 com_login.asCom.GetChild("btn_down").onClick.Add(() =>
 		{
-			this.StateMachineEvent(27000, "login");
+			this.StateMachineEvent(QMgrID.ChangeState, "login");
 		});
 }
 

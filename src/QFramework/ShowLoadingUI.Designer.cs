@@ -228,7 +228,7 @@ namespace QFramework
 			}
 			
 			Background.onClick.Set(() => {
-				   this.StateMachineEvent(27000, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
+				   this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppDetail, m_Data.AppId, 0);
 			});
 		}
 		

@@ -43,7 +43,7 @@ namespace QFramework
 		/// <summary>
 		/// Event id passed with the target screen name ("login", "Home") to switch screens.
 		/// </summary>
-		private const int CmdLoadEvent = 27000;
+		private const int CmdLoadEvent = QMgrID.ChangeState;
 
 		#region FGUI组件对象
 		/// <summary>
