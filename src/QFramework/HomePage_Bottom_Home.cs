@@ -109,7 +109,7 @@ namespace QFramework
             // 获得数据
             m_Data = uiData as HomePage_Bottom_HomeData;
 
-            controller_tab.onChanged.Add(RegisterEvent);
+            controller_tab.onChanged.Add(OnTabChanged);
             this.m_Component.fairyBatching = true;
         }
 
@@ -117,7 +117,7 @@ namespace QFramework
         /// Tab indexes 0, 1 and 2 map to Home, Discovery and My. Any other index only logs an
         /// error.
         /// </summary>
-        private void RegisterEvent(EventContext context)
+        private void OnTabChanged(EventContext context)
         {
             switch (controller_tab.selectedIndex)
             {

@@ -113,7 +113,7 @@ namespace QFramework {
             btn_SendVerification.onClick.Add(()=>{
                 //请求验证码
                 this.StateMachineEvent("SendVerify",text_InputPhone.text);
-                RegiterAccount();
+                StartResendCountdown();
             });
 
             btn_Forgetclear.onClick.Add(()=>{
@@ -127,7 +127,7 @@ namespace QFramework {
                 this.StateMachineEvent("SendVerify",text_InputPhone.text);
                 text_PhoneNum.text = text_InputPhone.text;
                 controller_c1.selectedIndex = 2;
-                RegiterAccount();
+                StartResendCountdown();
             });
             
             btn_Hidden.onClick.Add(()=>{
@@ -158,7 +158,7 @@ namespace QFramework {
             });
         }
         //开启一个60S倒计时，只要在倒计时内btn失效
-        private void RegiterAccount(){
+        private void StartResendCountdown(){
             if(!btn_SendVerification.enabled)
                 return;
             btn_SendVerification.enabled = false;

@@ -94,13 +94,13 @@ namespace QFramework
 				btn_signout.displayObject.alpha = 0f;
 			}
 			m_Component.fairyBatching = true;
-			GListExtension.SetItemRenderer<SettingPage_SettingItem>(list_Setting as GList, RendererC, 5);
+			GListExtension.SetItemRenderer<SettingPage_SettingItem>(list_Setting as GList, RenderSettingItem, 5);
 			// The row count must match the renderer count above and the indices used by the click
-			// handler and RendererC.
+			// handler and RenderSettingItem.
 			list_Setting.asList.numItems = 5;
 		}
 
-		private void RendererC(int index, SettingPage_SettingItem item)
+		private void RenderSettingItem(int index, SettingPage_SettingItem item)
 		{
 			// Row 3 is the version row; it shows "v" plus the app version, e.g. "v1.2.0".
 			if (index == 3)

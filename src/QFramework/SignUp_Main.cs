@@ -182,7 +182,7 @@ namespace QFramework
 		/// Checks the number with ExistUserId first. Only USER_NAME_NOT_EXIST (a new number) goes on
 		/// to send a verification code; any other code ("0": registered) shows msg in a popup.
 		/// </summary>
-		private void Sendrockon()
+		private void RequestVerifyCode()
 		{
 			// Both the button tap and the switch to page 1 call this. A disabled button means a
 			// request or countdown is already under way.
@@ -200,7 +200,7 @@ namespace QFramework
 				switch (code)
 				{
 					case ErrorCode.USER_NAME_NOT_EXIST:
-						RegiterAccount();
+						SendVerifyCode();
 						break;
 					default:
 						{
@@ -218,7 +218,7 @@ namespace QFramework
 		/// Sends the code. On "0" it shows page 1 and starts a one-per-second countdown on the
 		/// resend button; other codes enable the resend button again.
 		/// </summary>
-		private void RegiterAccount()
+		private void SendVerifyCode()
 		{
 			// Post-decrement: the first tick shows 59S and leaves 58, so the shown value is always
 			// one ahead of v_code.
@@ -275,7 +275,7 @@ namespace QFramework
 			});
 			//重新发送
 
-			btn_SendVerification.onClick.Add(() => { Sendrockon(); });
+			btn_SendVerification.onClick.Add(() => { RequestVerifyCode(); });
 			// Only the length is checked, not the content; 11 or more characters enable the
 			// button.
 			text_InputPhone.asTextInput.onChanged.Add(() =>
@@ -294,10 +294,10 @@ namespace QFramework
 				//添加输入
 				if (controller_c1.selectedIndex == 1)
 				{
-					// Must come before Sendrockon, which reads the number from text_PhoneNum.
+					// Must come before RequestVerifyCode, which reads the number from text_PhoneNum.
 					// Edits to the input made later do not change the number used.
 					text_PhoneNum.text = text_InputPhone.text;
-					Sendrockon();
+					RequestVerifyCode();
 				}
 			});
 			//输入条件判断
