@@ -123,7 +123,7 @@ namespace QFramework
             bool isFrist = true;
 			string BannerUrl = string.Empty;
 			string AppId = string.Empty;
-			Discovery_TagItem ConstTag = null;
+			Discovery_TagItem SelectedTag = null;
 			for (int i = 0; i < m_List.Count; i++)
 			{
 				var item = m_List[i];
@@ -141,11 +141,11 @@ namespace QFramework
 				if (isFrist)
 				{
 					isFrist = false;
-					ConstTag = TagItem;
+					SelectedTag = TagItem;
 				}
 				if(this.CurrentTag!=string.Empty && item.Id==CurrentTag)
                 {
-					ConstTag = TagItem;
+					SelectedTag = TagItem;
 					BannerUrl = item.Banners[0].BackgroundUrl;
 					AppId = item.Banners[0].RefCode;
 				}
@@ -171,11 +171,11 @@ namespace QFramework
                 });
             }
 
-            if (ConstTag != null)
+            if (SelectedTag != null)
             {
                 // Clicking the chosen tab sends RefreshTag, which sets the banner and requests
                 // that tag's apps.
-                ConstTag.SetClick();
+                SelectedTag.SetClick();
             }
 
             isRefreshCategoryData = false;

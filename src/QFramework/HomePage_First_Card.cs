@@ -131,13 +131,13 @@ namespace QFramework
                 var itemController = item.asCom.GetController("c1");
                 itemController.selectedIndex = 0;
                 float itemMidX = item.x + item.width / 2f;
-                float posX = Mathf.Abs(midX - itemMidX);
-                if (posX < item.width)
+                float distance = Mathf.Abs(midX - itemMidX);
+                if (distance < item.width)
                 {
-                    float ss = 1f + (1f - posX / item.width) * WScale;
-                    float ss1 = 1f + (1f - posX / item.width) * HScale;
+                    float scaleX = 1f + (1f - distance / item.width) * WScale;
+                    float scaleY = 1f + (1f - distance / item.width) * HScale;
 
-                    item.SetScale(ss, ss1);
+                    item.SetScale(scaleX, scaleY);
                     itemController.selectedIndex = 1;
                 }
                 else
@@ -161,11 +161,11 @@ namespace QFramework
             SetGloader(bannerInfo[index].BackgroundUrl, obj, logo);
             SetGloader(bannerInfo[index].ForegroundUrl, obj, logoHover);
 
-            GObject obj1 = obj.asCom.GetChild(logoHover);
+            GObject hoverIcon = obj.asCom.GetChild(logoHover);
 
             // Set rather than Add, because virtual items get recycled and would otherwise collect
             // one handler per render.
-            obj1.onClick.Set(() => {
+            hoverIcon.onClick.Set(() => {
                 Debug.Log(" on click");
                 this.StateMachineEvent<int>(QMgrID.ChangeState, "AppDetail", bannerInfo[index].RefCode, 0);
             });

@@ -19,7 +19,7 @@ namespace QFramework {
         private Google.Protobuf.Collections.RepeatedField<global::AppRecommend> _appRecommends =
             new Google.Protobuf.Collections.RepeatedField<global::AppRecommend> ();
         private List<global::AppCard> _appCards = new List<global::AppCard> ();
-        private HomePage_First_Card _firsrtCard;
+        private HomePage_First_Card _firstCard;
 
         #region CLIENT_SECTION
 
@@ -45,8 +45,8 @@ namespace QFramework {
                 _cardList = list_contents.asList;
                 _cardList.scrollPane.onScroll.Add (DoSpecialEffect);
             }
-            if (_firsrtCard == null) {
-                _firsrtCard = list_contents.asList.AddItembyUrl<HomePage_First_Card> (new HomePage_First_CardData ());
+            if (_firstCard == null) {
+                _firstCard = list_contents.asList.AddItembyUrl<HomePage_First_Card> (new HomePage_First_CardData ());
             }
             SendMsg (QMsg.Allocate (HomeEventID.RecommonedApps));
         }
@@ -65,7 +65,7 @@ namespace QFramework {
         private void ShowRecommendsTab(Google.Protobuf.Collections.RepeatedField<global::AppRecommend> appRecommends, int index = 0){
             if (appRecommends.Count == 0) return;
 
-            _firsrtCard.SetRecommend(appRecommends[index].Name);
+            _firstCard.SetRecommend(appRecommends[index].Name);
             // Child 0 is the first card and stays; every later card is returned to the pool before
             // the tab's cards are added.
             while (list_contents.asCom.numChildren > 1) {
@@ -88,7 +88,7 @@ namespace QFramework {
         private void DoSpecialEffect () {
             // posY plus half the view height is the content y coordinate at the middle of the
             // viewport.
-            var itemCenterx = _cardList.scrollPane.posY + _cardList.viewHeight / 2; //滚动条中间坐标
+            var viewCenterY = _cardList.scrollPane.posY + _cardList.viewHeight / 2; //滚动条中间坐标
             for (int index = 0, count = _cardList.numChildren; index < count; index++) {
                 var itemObj = _cardList.GetChildAt (index);
                 itemObj.SetPivot (0.5f, 0.5f);
@@ -101,8 +101,8 @@ namespace QFramework {
                 } else {
                     controller.selectedIndex = 0;
                 }
-                var itemCenterIndex = itemObj.y + (itemObj.height / 2); //每个图标都中间坐标
-                var distance = Mathf.Abs (itemCenterx - itemCenterIndex);
+                var itemCenterY = itemObj.y + (itemObj.height / 2); //每个图标都中间坐标
+                var distance = Mathf.Abs (viewCenterY - itemCenterY);
                 if (distance < itemObj.height) {
                     // Example: with height 200 and distance 50, WValue = 1 + 0.75 × 0.1294 ≈
                     // 1.097, below the 1.10999 switch threshold.

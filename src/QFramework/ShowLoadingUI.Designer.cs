@@ -202,15 +202,15 @@ namespace QFramework
 			}
 			text_AppName.text = data.AppName;
 			text_gameType.text = data.Description;
-			float temp = data.AppSize*1.0f/1024;
-			float filesSzie = data.AppSize %1024;
+			float sizeInGB = data.AppSize*1.0f/1024;
+			float sizeInMB = data.AppSize %1024;
 			if (data.AppSize>=1024)
 			{
-				text_Size.text = $"{temp:0.0}GB";
+				text_Size.text = $"{sizeInGB:0.0}GB";
 			}
 			else
 			{
-				text_Size.text = $"{filesSzie}MB";
+				text_Size.text = $"{sizeInMB}MB";
 			}
 			text_developer.text = data.Developer;
 			m_BtnPlay.Caption = TalriRel.Uitl.Uitl.BtnGetCaption(data.PackageName, data.AppPrice);

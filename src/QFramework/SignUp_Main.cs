@@ -221,8 +221,8 @@ namespace QFramework
 		private void SendVerifyCode()
 		{
 			// Post-decrement: the first tick shows 59S and leaves 58, so the shown value is always
-			// one ahead of v_code.
-			int v_code = 59;
+			// one ahead of v_seconds.
+			int v_seconds = 59;
 			var proxy = TalriRel.Proxy.ModelProxyManager.Instance.RetrieveProxy("Account.Register");
 			var v_register = proxy as TalriRel.Proxy.Account.IRegisterMobile;
 			v_register.SendVerifyCode(text_PhoneNum.text, null, (code, msg) =>
@@ -233,12 +233,12 @@ namespace QFramework
 						controller_c1.selectedIndex = (1);
 						ClySequence.OverallRepeat().Event(() =>
 						{
-							btn_SendVerification.asButton.title = "重新发送" + v_code-- + "S";
+							btn_SendVerification.asButton.title = "重新发送" + v_seconds-- + "S";
 						}).Delay(1).Begin().DisposeWhen(() =>
 						{
 							// Ends when the count reaches zero or the screen is hidden. Either
 							// way, OnDisposed restores the title and re-enables the button.
-							return v_code <= 0 || Exit;
+							return v_seconds <= 0 || Exit;
 						}).OnDisposed(() =>
 						{
 							btn_SendVerification.asButton.title = "重新发送";
