@@ -166,7 +166,7 @@ namespace QFramework
 				m_BannerVideo = ItemList.asList.AddItembyUrl<Common_BannerVideo> (new Common_BannerVideoData () {VideoUrl = m_Data.VideoUrl, VideoThumbnailUrl = m_Data.VideoThumbnailUrl, DataOwner = TalriRel.DataDefine.Owner.DetailFullScreen});
 			}
 			for (int i = 0; i < m_Data.Banners.Count; i++) {
-				var bannerPic = ItemList.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url, Size = m_Data.Banners[i].Size});
+				ItemList.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url, Size = m_Data.Banners[i].Size});
 
 			}
 			if (m_Data.ItemIndex != 0) {

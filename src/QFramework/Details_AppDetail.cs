@@ -134,10 +134,10 @@ namespace QFramework
 			// Child components are added only after the page is set to full screen, so they lay
 			// out at the final size.
 			this.SetFullScreen ();
-			var appInfo = Detail_App.AddCom<Details_Detail_AppInfo> (new Details_Detail_AppInfoData (){detailInfo = m_Data.Info});
+			Detail_App.AddCom<Details_Detail_AppInfo> (new Details_Detail_AppInfoData (){detailInfo = m_Data.Info});
 			// ItemIndex carries the strip position back from the full-screen gallery, so the same
 			// picture stays in view.
-			var videoPanel = Detail_VideoPic.AddCom<Details_Video_Panel> (new Details_Video_PanelData () { VideoUrl = m_Data.Info.VideoUrl, Banners = m_Data.Info.Banners, appId = m_Data.Info.AppId, ItemIndex = m_Data.ItemIndex });
+			Detail_VideoPic.AddCom<Details_Video_Panel> (new Details_Video_PanelData () { VideoUrl = m_Data.Info.VideoUrl, Banners = m_Data.Info.Banners, appId = m_Data.Info.AppId, ItemIndex = m_Data.ItemIndex });
 			// The output object has to be set before the HTML load, so the first render has a
 			// target.
 			InitHtmlDetail ();

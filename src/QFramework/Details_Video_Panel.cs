@@ -108,7 +108,7 @@ namespace QFramework
 				_bannerVideo = List_banner.asList.AddItembyUrl<Common_BannerVideo> (new Common_BannerVideoData () {VideoUrl = m_Data.VideoUrl, VideoThumbnailUrl = m_Data.VideoThumbnailUrl, DataOwner = TalriRel.DataDefine.Owner.AppDetail, ItemAction = this.OnFullScreen});
 			}
 			for (int i = 0; i < m_Data.Banners.Count; i++) {
-				var bannerPic = List_banner.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url,Size = m_Data.Banners[i].Size,DataOwner = TalriRel.DataDefine.Owner.AppDetail, ItemAction = this.OnFullScreen});
+				List_banner.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url,Size = m_Data.Banners[i].Size,DataOwner = TalriRel.DataDefine.Owner.AppDetail, ItemAction = this.OnFullScreen});
 
 			}
 			// Index 0 is already in view after building, so no scroll is needed for it.

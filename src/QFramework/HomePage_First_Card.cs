@@ -156,7 +156,7 @@ namespace QFramework
         const string logoHover = "Icon_Hover";
         private void RenderItem(int index, GObject obj)
         {
-            (obj as GButton).SetPivot(0.5f, 0.5f);
+            obj.SetPivot(0.5f, 0.5f);
 
             SetGloader(bannerInfo[index].BackgroundUrl, obj, logo);
             SetGloader(bannerInfo[index].ForegroundUrl, obj, logoHover);
@@ -206,8 +206,7 @@ namespace QFramework
 
         protected override void ProcessMsg(int eventId, QMsg msg)
         {
-            var temp = (HomeViewID)eventId;
-            switch (temp)
+            switch ((HomeViewID)eventId)
             {
                 case HomeViewID.RefreshBanner:
                     InitBanner((msg as DataMsg).GetData[0] as Google.Protobuf.Collections.RepeatedField<Banner>);

@@ -72,7 +72,7 @@ namespace QFramework {
                 list_contents.asList.RemoveChildToPoolAt (list_contents.asCom.numChildren - 1);
             }
             appRecommends[index].AppCards.ForEach (x => {
-                var item = list_contents.asList.AddItembyUrl<HomePage_Item_Card> (new HomePage_Item_CardData () {
+                list_contents.asList.AddItembyUrl<HomePage_Item_Card> (new HomePage_Item_CardData () {
                     appName = x.AppName,
                         btn_Label = TalriRel.Uitl.Uitl.BtnGetCaption (x.PackageName, x.AppPrice),
                         devoloper = x.Developer,
@@ -126,8 +126,7 @@ namespace QFramework {
 
         protected override void ProcessMsg (int eventId, QMsg msg) {
             // The id is cast to HomeViewID; it must match an id registered in RegisterUIEvent.
-            var eventid = (HomeViewID) eventId;
-            switch (eventid) {
+            switch ((HomeViewID) eventId) {
                 case HomeViewID.RefreshRecommendApps:
                     // The first payload element must be the RepeatedField of AppRecommend; any
                     // other type makes the cast throw.

@@ -79,8 +79,7 @@ if (CoerceUpdate)
     btn_Cancel.enabled = false;
 }
 
-var Com_versiondescribe = Com_TextVersionDescribe.asCom.GetChild("text_versiondescribe");
-  Com_versiondescribe.text = m_Data.VersionInfo;
+Com_TextVersionDescribe.asCom.GetChild("text_versiondescribe").text = m_Data.VersionInfo;
  text_version.text = m_Data.VersionStr;
 }
 
