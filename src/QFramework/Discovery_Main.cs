@@ -112,8 +112,8 @@ namespace QFramework
 		/// <summary>
 		/// 第一次进入  设置标签
 		/// </summary>
-		/// <param name="m_List"></param>
-		private void FirstSetCategoryData(Google.Protobuf.Collections.RepeatedField<AppCategory> m_List)
+		/// <param name="categories"></param>
+		private void FirstSetCategoryData(Google.Protobuf.Collections.RepeatedField<AppCategory> categories)
         {
 			// Guard flag against reentry while the tabs are being rebuilt.
 			if (isRefreshCategoryData)
@@ -124,9 +124,9 @@ namespace QFramework
 			string BannerUrl = string.Empty;
 			string AppId = string.Empty;
 			Discovery_TagItem SelectedTag = null;
-			for (int i = 0; i < m_List.Count; i++)
+			for (int i = 0; i < categories.Count; i++)
 			{
-				var item = m_List[i];
+				var item = categories[i];
 				Discovery_TagItem TagItem = list_Tag.asList.AddItembyUrl<Discovery_TagItem>(new Discovery_TagItemData()
 				{
 					TagName = item.CatName,
@@ -153,8 +153,8 @@ namespace QFramework
 			// No stored tag matched, so the banner falls back to the first category.
 			if (BannerUrl == string.Empty)
 			{
-				BannerUrl = m_List[0].Banners[0].BackgroundUrl;
-				AppId = m_List[0].Banners[0].RefCode;
+				BannerUrl = categories[0].Banners[0].BackgroundUrl;
+				AppId = categories[0].Banners[0].RefCode;
 			}
 			if (Banner !=null)
 			{
@@ -184,16 +184,16 @@ namespace QFramework
         /// <summary>
         /// 获取到应用列表
         /// </summary>
-        /// <param name="m_list"></param>
+        /// <param name="appCards"></param>
         /// <param name="showCount"></param>
-        private void SetAppInfoList(Google.Protobuf.Collections.RepeatedField<AppCard> m_list,int showCount)
+        private void SetAppInfoList(Google.Protobuf.Collections.RepeatedField<AppCard> appCards,int showCount)
         {
 			if (isRefreshAppList)
 				return;
 			isRefreshAppList = true;
 			// Cards are dropped from the end until none exceed either the requested count or the
 			// server result.
-			while(AppList.Count>showCount || AppList.Count>m_list.Count)
+			while(AppList.Count>showCount || AppList.Count>appCards.Count)
             {
 				list_AppItem.asList.RemoveChildToPool(AppList[AppList.Count-1].m_Component);
 				AppList.RemoveAt(AppList.Count - 1);
@@ -201,16 +201,16 @@ namespace QFramework
 			List<Common_AppCard> ThisCreate = new List<Common_AppCard>();
 			for (int i = 0; i < showCount; i++)
 			{
-				if (m_list.Count<=i)
+				if (appCards.Count<=i)
 					break;
 				// Indexes already backed by a card are refreshed instead of recreated.
 				if (i <= AppList.Count-1)
                 {
-					AppList[i].RefreshView(Common_AppCardData.Adaptor(m_list[i]));
+					AppList[i].RefreshView(Common_AppCardData.Adaptor(appCards[i]));
 				}
                 else
                 {
-					Common_AppCard item = list_AppItem.asList.AddItembyUrl<Common_AppCard>(Common_AppCardData.Adaptor(m_list[i]));
+					Common_AppCard item = list_AppItem.asList.AddItembyUrl<Common_AppCard>(Common_AppCardData.Adaptor(appCards[i]));
 					if (!ThisCreate.Contains(item))
 					{
 						ThisCreate.Add(item);
