@@ -229,7 +229,7 @@ namespace QFramework
 			{
 				switch (code)
 				{
-					case "0":
+					case ErrorCode.SUCCESS:
 						controller_c1.selectedIndex = (1);
 						ClySequence.OverallRepeat().Event(() =>
 						{
