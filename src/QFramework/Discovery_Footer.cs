@@ -87,7 +87,7 @@ namespace QFramework
 		/// True switches the footer to its loading state and asks Discovery_Main to reload the
 		/// current tag with more items; false returns it to idle.
 		/// </summary>
-		public void AddItem(bool flag)
+		public void Refresh(bool flag)
 		{
 			Debug.Log("是否刷新"+flag);
 			if (flag)

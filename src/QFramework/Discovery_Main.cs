@@ -297,7 +297,7 @@ namespace QFramework
 			// Holds the footer open while loading; OnClosePull releases it.
 			list_AppItem.asList.scrollPane.LockFooter(m_Footer, 0);
 			if(m_Footer!=null)
-				m_Footer.AddItem(true);
+				m_Footer.Refresh(true);
 		}
 		/// <summary>
 		/// 下拉刷新
@@ -329,7 +329,7 @@ namespace QFramework
         {
 			if (m_Footer!=null)
 			{
-				m_Footer.AddItem(false);
+				m_Footer.Refresh(false);
 			}
 			if(m_Header!=null)
             {
