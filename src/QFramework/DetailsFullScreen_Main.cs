@@ -111,7 +111,7 @@ namespace QFramework
 			RefreshView ();
 			BtnBack.onClick.Add (()=>{
 				// Going back passes the current index, so the detail strip reopens at this item.
-				this.StateMachineEvent(27000, MainControl.Transtion.AppDetail, m_Data.appId, m_CurrentItemIndex);
+				this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppDetail, m_Data.appId, m_CurrentItemIndex);
 			});
 			BtnVolume.onClick.Add (() => {
 				// Mute is toggled on the shared stream. Controller page 1 shows muted and 0
@@ -166,7 +166,7 @@ namespace QFramework
 				m_BannerVideo = ItemList.asList.AddItembyUrl<Common_BannerVideo> (new Common_BannerVideoData () {VideoUrl = m_Data.VideoUrl, VideoThumbnailUrl = m_Data.VideoThumbnailUrl, DataOwner = TalriRel.DataDefine.Owner.DetailFullScreen});
 			}
 			for (int i = 0; i < m_Data.Banners.Count; i++) {
-				var bannerPic = ItemList.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url, Size = m_Data.Banners[i].Size});
+				ItemList.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url, Size = m_Data.Banners[i].Size});
 
 			}
 			if (m_Data.ItemIndex != 0) {

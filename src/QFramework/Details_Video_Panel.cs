@@ -108,7 +108,7 @@ namespace QFramework
 				_bannerVideo = List_banner.asList.AddItembyUrl<Common_BannerVideo> (new Common_BannerVideoData () {VideoUrl = m_Data.VideoUrl, VideoThumbnailUrl = m_Data.VideoThumbnailUrl, DataOwner = TalriRel.DataDefine.Owner.AppDetail, ItemAction = this.OnFullScreen});
 			}
 			for (int i = 0; i < m_Data.Banners.Count; i++) {
-				var bannerPic = List_banner.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url,Size = m_Data.Banners[i].Size,DataOwner = TalriRel.DataDefine.Owner.AppDetail, ItemAction = this.OnFullScreen});
+				List_banner.asList.AddItembyUrl<Common_BannerPictrue> (new Common_BannerPictrueData () {BannerUrl = m_Data.Banners[i].Url,Size = m_Data.Banners[i].Size,DataOwner = TalriRel.DataDefine.Owner.AppDetail, ItemAction = this.OnFullScreen});
 
 			}
 			// Index 0 is already in view after building, so no scroll is needed for it.
@@ -127,14 +127,14 @@ namespace QFramework
 		private void OnBackClick(){
 			// Leaving the detail page stops the stream. Going to full screen only pauses it.
 			StreamVideo.Instance.Stop ();
-			this.StateMachineEvent(27000, MainControl.Transtion.AppMain);
+			this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppMain);
 		}
 
 		private void OnFullScreen(){
 			Debug.Log ("FullScreen");
 			StreamVideo.Instance.Pause ();
 			// The current strip index is passed along, so the gallery opens on the same item.
-			this.StateMachineEvent(27000, MainControl.Transtion.AppFullScreen, m_Data.appId, _currentItemIndex);
+			this.StateMachineEvent(QMgrID.ChangeState, MainControl.Transtion.AppFullScreen, m_Data.appId, _currentItemIndex);
 		}
 	}
 }

@@ -43,7 +43,7 @@ namespace QFramework
 		/// <summary>
 		/// Event id passed with the target screen name ("login", "Home") to switch screens.
 		/// </summary>
-		private const int CmdLoadEvent = 27000;
+		private const int CmdLoadEvent = QMgrID.ChangeState;
 
 		#region FGUI组件对象
 		/// <summary>
@@ -182,7 +182,7 @@ namespace QFramework
 		/// Checks the number with ExistUserId first. Only USER_NAME_NOT_EXIST (a new number) goes on
 		/// to send a verification code; any other code ("0": registered) shows msg in a popup.
 		/// </summary>
-		private void Sendrockon()
+		private void RequestVerifyCode()
 		{
 			// Both the button tap and the switch to page 1 call this. A disabled button means a
 			// request or countdown is already under way.
@@ -200,7 +200,7 @@ namespace QFramework
 				switch (code)
 				{
 					case ErrorCode.USER_NAME_NOT_EXIST:
-						RegiterAccount();
+						SendVerifyCode();
 						break;
 					default:
 						{
@@ -218,27 +218,27 @@ namespace QFramework
 		/// Sends the code. On "0" it shows page 1 and starts a one-per-second countdown on the
 		/// resend button; other codes enable the resend button again.
 		/// </summary>
-		private void RegiterAccount()
+		private void SendVerifyCode()
 		{
 			// Post-decrement: the first tick shows 59S and leaves 58, so the shown value is always
-			// one ahead of v_code.
-			int v_code = 59;
+			// one ahead of v_seconds.
+			int v_seconds = 59;
 			var proxy = TalriRel.Proxy.ModelProxyManager.Instance.RetrieveProxy("Account.Register");
 			var v_register = proxy as TalriRel.Proxy.Account.IRegisterMobile;
 			v_register.SendVerifyCode(text_PhoneNum.text, null, (code, msg) =>
 			{
 				switch (code)
 				{
-					case "0":
+					case ErrorCode.SUCCESS:
 						controller_c1.selectedIndex = (1);
 						ClySequence.OverallRepeat().Event(() =>
 						{
-							btn_SendVerification.asButton.title = "重新发送" + v_code-- + "S";
+							btn_SendVerification.asButton.title = "重新发送" + v_seconds-- + "S";
 						}).Delay(1).Begin().DisposeWhen(() =>
 						{
 							// Ends when the count reaches zero or the screen is hidden. Either
 							// way, OnDisposed restores the title and re-enables the button.
-							return v_code <= 0 || Exit;
+							return v_seconds <= 0 || Exit;
 						}).OnDisposed(() =>
 						{
 							btn_SendVerification.asButton.title = "重新发送";
@@ -275,7 +275,7 @@ namespace QFramework
 			});
 			//重新发送
 
-			btn_SendVerification.onClick.Add(() => { Sendrockon(); });
+			btn_SendVerification.onClick.Add(() => { RequestVerifyCode(); });
 			// Only the length is checked, not the content; 11 or more characters enable the
 			// button.
 			text_InputPhone.asTextInput.onChanged.Add(() =>
@@ -294,10 +294,10 @@ namespace QFramework
 				//添加输入
 				if (controller_c1.selectedIndex == 1)
 				{
-					// Must come before Sendrockon, which reads the number from text_PhoneNum.
+					// Must come before RequestVerifyCode, which reads the number from text_PhoneNum.
 					// Edits to the input made later do not change the number used.
 					text_PhoneNum.text = text_InputPhone.text;
-					Sendrockon();
+					RequestVerifyCode();
 				}
 			});
 			//输入条件判断

@@ -19,7 +19,7 @@ namespace QFramework {
         private Google.Protobuf.Collections.RepeatedField<global::AppRecommend> _appRecommends =
             new Google.Protobuf.Collections.RepeatedField<global::AppRecommend> ();
         private List<global::AppCard> _appCards = new List<global::AppCard> ();
-        private HomePage_First_Card _firsrtCard;
+        private HomePage_First_Card _firstCard;
 
         #region CLIENT_SECTION
 
@@ -45,8 +45,8 @@ namespace QFramework {
                 _cardList = list_contents.asList;
                 _cardList.scrollPane.onScroll.Add (DoSpecialEffect);
             }
-            if (_firsrtCard == null) {
-                _firsrtCard = list_contents.asList.AddItembyUrl<HomePage_First_Card> (new HomePage_First_CardData ());
+            if (_firstCard == null) {
+                _firstCard = list_contents.asList.AddItembyUrl<HomePage_First_Card> (new HomePage_First_CardData ());
             }
             SendMsg (QMsg.Allocate (HomeEventID.RecommonedApps));
         }
@@ -65,14 +65,14 @@ namespace QFramework {
         private void ShowRecommendsTab(Google.Protobuf.Collections.RepeatedField<global::AppRecommend> appRecommends, int index = 0){
             if (appRecommends.Count == 0) return;
 
-            _firsrtCard.SetRecommend(appRecommends[index].Name);
+            _firstCard.SetRecommend(appRecommends[index].Name);
             // Child 0 is the first card and stays; every later card is returned to the pool before
             // the tab's cards are added.
             while (list_contents.asCom.numChildren > 1) {
                 list_contents.asList.RemoveChildToPoolAt (list_contents.asCom.numChildren - 1);
             }
             appRecommends[index].AppCards.ForEach (x => {
-                var item = list_contents.asList.AddItembyUrl<HomePage_Item_Card> (new HomePage_Item_CardData () {
+                list_contents.asList.AddItembyUrl<HomePage_Item_Card> (new HomePage_Item_CardData () {
                     appName = x.AppName,
                         btn_Label = TalriRel.Uitl.Uitl.BtnGetCaption (x.PackageName, x.AppPrice),
                         devoloper = x.Developer,
@@ -88,7 +88,7 @@ namespace QFramework {
         private void DoSpecialEffect () {
             // posY plus half the view height is the content y coordinate at the middle of the
             // viewport.
-            var itemCenterx = _cardList.scrollPane.posY + _cardList.viewHeight / 2; //滚动条中间坐标
+            var viewCenterY = _cardList.scrollPane.posY + _cardList.viewHeight / 2; //滚动条中间坐标
             for (int index = 0, count = _cardList.numChildren; index < count; index++) {
                 var itemObj = _cardList.GetChildAt (index);
                 itemObj.SetPivot (0.5f, 0.5f);
@@ -101,8 +101,8 @@ namespace QFramework {
                 } else {
                     controller.selectedIndex = 0;
                 }
-                var itemCenterIndex = itemObj.y + (itemObj.height / 2); //每个图标都中间坐标
-                var distance = Mathf.Abs (itemCenterx - itemCenterIndex);
+                var itemCenterY = itemObj.y + (itemObj.height / 2); //每个图标都中间坐标
+                var distance = Mathf.Abs (viewCenterY - itemCenterY);
                 if (distance < itemObj.height) {
                     // Example: with height 200 and distance 50, WValue = 1 + 0.75 × 0.1294 ≈
                     // 1.097, below the 1.10999 switch threshold.
@@ -126,8 +126,7 @@ namespace QFramework {
 
         protected override void ProcessMsg (int eventId, QMsg msg) {
             // The id is cast to HomeViewID; it must match an id registered in RegisterUIEvent.
-            var eventid = (HomeViewID) eventId;
-            switch (eventid) {
+            switch ((HomeViewID) eventId) {
                 case HomeViewID.RefreshRecommendApps:
                     // The first payload element must be the RepeatedField of AppRecommend; any
                     // other type makes the cast throw.

@@ -57,7 +57,7 @@ namespace QFramework {
                         // going Home, so a return to this view starts on the login page.
                         controller_c1.selectedIndex = 0;
                         m_StateMachine.Reset();
-                        this.StateMachineEvent(27000,"Home");
+                        this.StateMachineEvent(QMgrID.ChangeState,"Home");
                         break;
                     case "ForgetPassword":
                         controller_c1.selectedIndex = 1;
@@ -90,7 +90,7 @@ namespace QFramework {
                 }
             });
             btn_register.onClick.Add (() => {
-                this.StateMachineEvent(27000,"register");
+                this.StateMachineEvent(QMgrID.ChangeState,"register");
             });
             btn_Forget.onClick.Add (() => {
                 m_StateMachine.SetState<LoginInCtr.Transtion> (LoginInCtr.Transtion.Forget);
@@ -106,14 +106,14 @@ namespace QFramework {
                     controller_c1.selectedIndex = 0;
                     m_StateMachine.SetState("backLogin");
                 }else if(controller_c1.selectedIndex == 0){
-                    this.StateMachineEvent(27000,"Home");  
+                    this.StateMachineEvent(QMgrID.ChangeState,"Home");  
                 }
             });
 
             btn_SendVerification.onClick.Add(()=>{
                 //请求验证码
                 this.StateMachineEvent("SendVerify",text_InputPhone.text);
-                RegiterAccount();
+                StartResendCountdown();
             });
 
             btn_Forgetclear.onClick.Add(()=>{
@@ -127,7 +127,7 @@ namespace QFramework {
                 this.StateMachineEvent("SendVerify",text_InputPhone.text);
                 text_PhoneNum.text = text_InputPhone.text;
                 controller_c1.selectedIndex = 2;
-                RegiterAccount();
+                StartResendCountdown();
             });
             
             btn_Hidden.onClick.Add(()=>{
@@ -158,7 +158,7 @@ namespace QFramework {
             });
         }
         //开启一个60S倒计时，只要在倒计时内btn失效
-        private void RegiterAccount(){
+        private void StartResendCountdown(){
             if(!btn_SendVerification.enabled)
                 return;
             btn_SendVerification.enabled = false;
