@@ -123,7 +123,7 @@ namespace QFramework
             bool isFrist = true;
 			string BannerUrl = string.Empty;
 			string AppId = string.Empty;
-			Discovery_TagItem SelectedTag = null;
+			Discovery_TagItem selectedTag = null;
 			for (int i = 0; i < categories.Count; i++)
 			{
 				var item = categories[i];
@@ -141,11 +141,11 @@ namespace QFramework
 				if (isFrist)
 				{
 					isFrist = false;
-					SelectedTag = TagItem;
+					selectedTag = TagItem;
 				}
 				if(this.CurrentTag!=string.Empty && item.Id==CurrentTag)
                 {
-					SelectedTag = TagItem;
+					selectedTag = TagItem;
 					BannerUrl = item.Banners[0].BackgroundUrl;
 					AppId = item.Banners[0].RefCode;
 				}
@@ -171,11 +171,11 @@ namespace QFramework
                 });
             }
 
-            if (SelectedTag != null)
+            if (selectedTag != null)
             {
                 // Clicking the chosen tab sends RefreshTag, which sets the banner and requests
                 // that tag's apps.
-                SelectedTag.SetClick();
+                selectedTag.SetClick();
             }
 
             isRefreshCategoryData = false;
