@@ -40,9 +40,9 @@ public class ForgetPassword : State
             {
                 switch (code)
                 {
-                    // Only the code "0" acts: it leads on to RegistrEndLogin; any other code leaves
+                    // Only the success code acts: it leads on to RegistrEndLogin; any other code leaves
                     // the state unchanged.
-                    case "0":
+                    case EvteRio.ErrorCode.SUCCESS:
                         parent.SetState(LoginInCtr.Transtion.registerend);
                         break;
                 } 
